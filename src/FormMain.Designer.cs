@@ -19,6 +19,7 @@ namespace GalreVel
             this.menuFichier = new System.Windows.Forms.ToolStripMenuItem("Fichier");
             this.menuImport = new System.Windows.Forms.ToolStripMenuItem("Import");
             this.menuSeries = new System.Windows.Forms.ToolStripMenuItem("Séries");
+            this.menuImpressions = new System.Windows.Forms.ToolStripMenuItem("Impressions");
             this.menuStrip.SuspendLayout();
             this.statusStrip.SuspendLayout();
             this.SuspendLayout();
@@ -51,12 +52,25 @@ namespace GalreVel
             this.menuSeries16x50 = addMenuItem(menuSeries, "16x50", menuCalculSerie_Click);
             this.menuSeries100m = addMenuItem(menuSeries, "100m Apnée", menuCalculSerie_Click);
             // 
+            // menuImpressions
+            // 
+            this.menuValidationCompetiteurs = addMenuItem(menuImpressions, "Feuille d'émargement des compétiteurs", menuValidationCompetiteurs_Click);
+            this.menuSpeaker = addMenuItem(menuImpressions, "Speaker", null);
+            foreach (string eprName in new[] { "Statique", "Dynamique", "Dynamique Bi", "Dynamique sans palmes", "16x25", "16x50", "100m Apnée" })
+                addMenuItem(menuSpeaker, eprName, menuSpeaker_Click);
+            this.menuClassement = addMenuItem(menuImpressions, "Classement", menuClassement_Click);
+            this.menuClassementCombine = addMenuItem(menuImpressions, "Classement combiné", menuClassementCombine_Click);
+            this.menuProcesVerbal = addMenuItem(menuImpressions, "Procès verbal", menuProcesVerbal_Click);
+            this.menuImpressions.DropDownItems.Add(new System.Windows.Forms.ToolStripSeparator());
+            this.menuExportCmas = addMenuItem(menuImpressions, "Export CMAS (CSV)", menuExportCmas_Click);
+            // 
             // menuStrip
             // 
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuFichier,
             this.menuImport,
             this.menuSeries});
+            this.menuStrip.Items.Add(this.menuImpressions);
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
             this.menuStrip.Name = "menuStrip";
             this.menuStrip.Size = new System.Drawing.Size(1024, 24);
@@ -119,5 +133,12 @@ namespace GalreVel
         private System.Windows.Forms.ToolStripMenuItem menuSeries16x25;
         private System.Windows.Forms.ToolStripMenuItem menuSeries16x50;
         private System.Windows.Forms.ToolStripMenuItem menuSeries100m;
+        private System.Windows.Forms.ToolStripMenuItem menuImpressions;
+        private System.Windows.Forms.ToolStripMenuItem menuValidationCompetiteurs;
+        private System.Windows.Forms.ToolStripMenuItem menuSpeaker;
+        private System.Windows.Forms.ToolStripMenuItem menuClassement;
+        private System.Windows.Forms.ToolStripMenuItem menuClassementCombine;
+        private System.Windows.Forms.ToolStripMenuItem menuProcesVerbal;
+        private System.Windows.Forms.ToolStripMenuItem menuExportCmas;
     }
 }

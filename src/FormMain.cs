@@ -1,6 +1,7 @@
 using CsvHelper;
 using CsvHelper.Configuration;
 using GalreVel.Classes;
+using GalreVel.Services;
 using log4net;
 using System;
 using System.Collections.Generic;
@@ -60,6 +61,9 @@ namespace GalreVel
             addTrialMenuItems(TrialTypes.SixteenXTwentyFive, menuSeries16x25);
             addTrialMenuItems(TrialTypes.SixteenXFifty, menuSeries16x50);
             addTrialMenuItems(TrialTypes.OneHundredFreeDiving, menuSeries100m);
+            competMenuItems.AddRange(new[] { menuValidationCompetiteurs, menuSpeaker, menuClassement, menuClassementCombine, menuProcesVerbal, menuExportCmas });
+            foreach (TrialTypes trialType in Enum.GetValues(typeof(TrialTypes)))
+                addTrialMenuItems(trialType, (ToolStripMenuItem)menuSpeaker.DropDownItems[(int)trialType]);
         }
 
         private ToolStripMenuItem addMenuItem(ToolStripMenuItem parent, string text, EventHandler handler)
@@ -444,6 +448,61 @@ namespace GalreVel
         private void menuCalculSerie_Click(object sender, EventArgs e)
         {
             compet.calculateSeries((string)((ToolStripMenuItem)sender).Tag);
+        }
+
+        #endregion
+
+        #region impressions
+
+        private void menuValidationCompetiteurs_Click(object sender, EventArgs e)
+        {
+            new ValidationCompetiteurs("COMPETITEURS").print("", "VALIDATION COMPETITEURS");
+        }
+
+        /// <summary>
+        /// The item's tag is the discipline; its text, the title (the 16x ones show the lap count).
+        /// </summary>
+        private void menuSpeaker_Click(object sender, EventArgs e)
+        {
+            ToolStripMenuItem item = (ToolStripMenuItem)sender;
+            new Speaker().print((string)item.Tag, "SPEAKER " + item.Tag, item.Text);
+        }
+
+        private void menuClassement_Click(object sender, EventArgs e)
+        {
+            protocoleComplet(true);
+        }
+
+        /// <summary>
+        /// Prints the ranking of every activated discipline into CLASSEMENT.pdf in the competition's
+        /// folder.
+        /// </summary>
+        public void protocoleComplet(bool open)
+        {
+            new Classement().print(compet.GetActivatedTrialsList(false), "CLASSEMENT", open);
+        }
+
+        private void menuClassementCombine_Click(object sender, EventArgs e)
+        {
+            // PENDING-COMBINE new Combine("").print("", "CLASSEMENT COMBINE");
+        }
+
+        private void menuProcesVerbal_Click(object sender, EventArgs e)
+        {
+            new ProcesVerbal().print("", "PROCES VERBAL", "");
+        }
+
+        private void menuExportCmas_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                new CmasCsv().generate(compet.GetActivatedTrialsList(false));
+            }
+            catch (Exception ex)
+            {
+                log.Error("Export CMAS", ex);
+                MessageBox.Show("Une erreur s'est produite pendant la génération ! Merci de vérifier que le fichier n'est pas ouvert sur votre système.");
+            }
         }
 
         #endregion

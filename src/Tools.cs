@@ -109,6 +109,22 @@ namespace GalreVel
         }
 
         /// <summary>
+        /// Opens a finished file with the desktop's program for it; where the system cannot open a
+        /// document itself (Mono on Linux: "Access denied"), with xdg-open.
+        /// </summary>
+        public static void openFile(string file)
+        {
+            try
+            {
+                System.Diagnostics.Process.Start(file);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                System.Diagnostics.Process.Start("xdg-open", "\"" + file + "\"");
+            }
+        }
+
+        /// <summary>
         /// True when the results server answers.
         /// </summary>
         public static bool CheckForInternetConnection()

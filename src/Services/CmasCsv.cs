@@ -94,13 +94,16 @@ namespace GalreVel.Services
             switch (eprName)
             {
                 case "Statique":
-                case "16x25":
-                case "16x50":
-                case "100m Apnée":
                     // Local competitors sort before foreign ones, then active before inactive,
                     // then by time of day descending; foreign entries therefore continue the same
                     // place counter after the locals.
                     _listeTri = listPerformance.OrderBy(x => x.comp.ForeignCompetitor).ThenByDescending(p2 => p2.isActive).ThenByDescending(p2 => p2.tpsRetenu.TimeOfDay).ToList();
+                    break;
+                case "16x25":
+                case "16x50":
+                case "100m Apnée":
+                    // Speed events: the fastest time first.
+                    _listeTri = listPerformance.OrderBy(x => x.comp.ForeignCompetitor).ThenByDescending(p2 => p2.isActive).ThenBy(p2 => p2.tpsRetenu.TimeOfDay).ToList();
                     break;
                 case "Dynamique":
                 case "Dynamique Bi":
@@ -272,9 +275,9 @@ namespace GalreVel.Services
             _file.Flush();
             _file.Close();
             _file.Dispose();
-            // Opens the finished file with the program Windows associates with .csv; it must come
+            // Opens the finished file with the program the desktop associates with .csv; it must come
             // after Close so the content is fully written.
-            System.Diagnostics.Process.Start(System.IO.Path.Combine(Tools.repFiles, Tools.repCompet, _filename));
+            Tools.openFile(System.IO.Path.Combine(Tools.repFiles, Tools.repCompet, _filename));
         }
         #endregion
     }

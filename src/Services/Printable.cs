@@ -98,7 +98,7 @@ namespace GalreVel.Services
             // is never opened.
             if (!inError && _withOpen)
             {
-                Process.Start(Path.Combine(Tools.repFiles, Tools.repCompet, filename + ".pdf"));
+                Tools.openFile(Path.Combine(Tools.repFiles, Tools.repCompet, filename + ".pdf"));
             }
 
         }

@@ -99,7 +99,7 @@ namespace GalreVel.Services
             }
             if (FormMain.compet.organisation.orga16x50.isTrialActivated)
             {
-                cell = new PdfPCell(new Phrase(FormMain.compet.organisation.orga16x25.nbLongueursEndurance.ToString() + "x50", Fonts._texteRiseFontValidation));
+                cell = new PdfPCell(new Phrase(FormMain.compet.organisation.orga16x50.nbLongueursEndurance.ToString() + "x50", Fonts._texteRiseFontValidation));
                 cell.HorizontalAlignment = Element.ALIGN_CENTER;
                 table.AddCell(cell);
             }
