@@ -27,8 +27,8 @@ namespace GalreVel
         /// <summary>
         /// The results server's SFTP host and web address, from the program's settings.
         /// </summary>
-        public static string ftpUrlSite = ConfigurationManager.AppSettings["ftpUrlSite"] ?? "127.0.0.1";
-        public static string urlSite = ConfigurationManager.AppSettings["urlSite"] ?? "http://127.0.0.1:8088/";
+        public static string ftpUrlSite = ConfigurationManager.AppSettings["ftpUrlSite"];
+        public static string urlSite = ConfigurationManager.AppSettings["urlSite"];
 
         /// <summary>
         /// The federation's comités, by name, with their code: the first two digits of their clubs'
