@@ -19,6 +19,7 @@ namespace GalreVel
             this.menuFichier = new System.Windows.Forms.ToolStripMenuItem("Fichier");
             this.menuImport = new System.Windows.Forms.ToolStripMenuItem("Import");
             this.menuSeries = new System.Windows.Forms.ToolStripMenuItem("Séries");
+            this.menuSaisies = new System.Windows.Forms.ToolStripMenuItem("Saisies");
             this.menuStrip.SuspendLayout();
             this.statusStrip.SuspendLayout();
             this.SuspendLayout();
@@ -51,12 +52,18 @@ namespace GalreVel
             this.menuSeries16x50 = addMenuItem(menuSeries, "16x50", menuCalculSerie_Click);
             this.menuSeries100m = addMenuItem(menuSeries, "100m Apnée", menuCalculSerie_Click);
             // 
+            // menuSaisies: one item per discipline, its Tag the discipline's name
+            // 
+            foreach (string epreuve in new[] { "Statique", "Dynamique", "Dynamique Bi", "Dynamique sans palmes", "16x25", "16x50", "100m Apnée" })
+                addMenuItem(menuSaisies, epreuve, menuSaisies_Click);
+            // 
             // menuStrip
             // 
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuFichier,
             this.menuImport,
-            this.menuSeries});
+            this.menuSeries,
+            this.menuSaisies});
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
             this.menuStrip.Name = "menuStrip";
             this.menuStrip.Size = new System.Drawing.Size(1024, 24);
@@ -119,5 +126,6 @@ namespace GalreVel
         private System.Windows.Forms.ToolStripMenuItem menuSeries16x25;
         private System.Windows.Forms.ToolStripMenuItem menuSeries16x50;
         private System.Windows.Forms.ToolStripMenuItem menuSeries100m;
+        private System.Windows.Forms.ToolStripMenuItem menuSaisies;
     }
 }

@@ -60,6 +60,9 @@ namespace GalreVel
             addTrialMenuItems(TrialTypes.SixteenXTwentyFive, menuSeries16x25);
             addTrialMenuItems(TrialTypes.SixteenXFifty, menuSeries16x50);
             addTrialMenuItems(TrialTypes.OneHundredFreeDiving, menuSeries100m);
+            // The Saisies items are in the order of TrialTypes.
+            for (int i = 0; i < menuSaisies.DropDownItems.Count; i++)
+                addTrialMenuItems((TrialTypes)i, (ToolStripMenuItem)menuSaisies.DropDownItems[i]);
         }
 
         private ToolStripMenuItem addMenuItem(ToolStripMenuItem parent, string text, EventHandler handler)
@@ -444,6 +447,21 @@ namespace GalreVel
         private void menuCalculSerie_Click(object sender, EventArgs e)
         {
             compet.calculateSeries((string)((ToolStripMenuItem)sender).Tag);
+        }
+
+        #endregion
+
+        #region results entry
+
+        /// <summary>
+        /// Opens the results entry screen of the item's discipline (its Tag) in the main window.
+        /// </summary>
+        private void menuSaisies_Click(object sender, EventArgs e)
+        {
+            frmSaisies frm = new frmSaisies((string)((ToolStripMenuItem)sender).Tag);
+            frm.MdiParent = this;
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
         }
 
         #endregion

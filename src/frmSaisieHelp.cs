@@ -62,13 +62,14 @@ namespace GalreVel
                 e.CellStyle.BackColor = Color.FromArgb(217, 217, 217);
             }
 
-            // Every cell must hold a non-null value, since ToString is called on it.
-            string message = e.Value.ToString();
+            // A cell is formatted while its row is being added, before its value is set (Mono),
+            // so a null value reads as "".
+            string message = Convert.ToString(e.Value);
             if (e.ColumnIndex == 1 || e.ColumnIndex == 2)
             {
                 // Columns 1 and 2 take their colour from the hidden card column, so the
                 // infringement and sanction cells of a row share one shade.
-                message = dataGridView.Rows[e.RowIndex].Cells[3].Value.ToString();
+                message = Convert.ToString(dataGridView.Rows[e.RowIndex].Cells[3].Value);
             }
 
             // Math.Min keeps Substring in range for values shorter than five characters. An empty

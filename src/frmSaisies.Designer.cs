@@ -511,7 +511,6 @@ namespace GalreVel
    this.points.HeaderText = "Points";
    this.points.Name = "points";
    this.points.ReadOnly = true;
-   this.points.Visible = false;
    // 
    // serieDyn
    // 
@@ -640,7 +639,6 @@ namespace GalreVel
    this.dataGridViewTextBoxColumn12.HeaderText = "Points";
    this.dataGridViewTextBoxColumn12.Name = "dataGridViewTextBoxColumn12";
    this.dataGridViewTextBoxColumn12.ReadOnly = true;
-   this.dataGridViewTextBoxColumn12.Visible = false;
    // 
    // bi_palmes
    // 
@@ -777,7 +775,6 @@ namespace GalreVel
    this.dataGridViewTextBoxColumn1200.HeaderText = "Points";
    this.dataGridViewTextBoxColumn1200.Name = "dataGridViewTextBoxColumn1200";
    this.dataGridViewTextBoxColumn1200.ReadOnly = true;
-   this.dataGridViewTextBoxColumn1200.Visible = false;
    // 
    // serieDNF
    // 
@@ -906,7 +903,6 @@ namespace GalreVel
    this.dataGridViewTextBoxColumn23.HeaderText = "Points";
    this.dataGridViewTextBoxColumn23.Name = "dataGridViewTextBoxColumn23";
    this.dataGridViewTextBoxColumn23.ReadOnly = true;
-   this.dataGridViewTextBoxColumn23.Visible = false;
    // 
    // serie16x25
    // 

@@ -11,6 +11,108 @@ namespace GalreVel
 {
     public partial class frmSaisies : Form
     {
+        /// <summary>
+        /// The row being edited while a handler runs, -1 otherwise. The automatic penalty raises
+        /// the observation edit of that row.
+        /// </summary>
+        private int currentRowIndex = -1;
+
+        /// <summary>
+        /// Set while the penalty for a performance under its announcement is applied.
+        /// </summary>
+        private bool penaliteAuto = false;
+
+        /// <summary>
+        /// The discipline of this screen, as the heats name it (eprName).
+        /// </summary>
+        private readonly string epreuve;
+
+        public frmSaisies(string epreuve)
+        {
+            InitializeComponent();
+            this.epreuve = epreuve;
+        }
+
+        private DataGridView getGrid()
+        {
+            switch (epreuve)
+            {
+                case "Statique": return dataGridViewResultatsStatique;
+                case "Dynamique": return dataGridViewResultatsDynamique;
+                case "Dynamique Bi": return dataGridViewResultatsDynamiqueBi;
+                case "Dynamique sans palmes": return dataGridViewResultatsDynSansPalmes;
+                case "16x25": return dataGridView16x25;
+                case "16x50": return dataGridView16x50;
+                default: return dataGridView100mApnee;
+            }
+        }
+
+        private void frmSaisies_Load(object sender, EventArgs e)
+        {
+            lblEpreuve.Text = epreuve;
+            DataGridView grid = getGrid();
+            foreach (DataGridView g in panel1.Controls.OfType<DataGridView>())
+                g.Visible = g == grid;
+            grid.Columns.OfType<DataGridViewComboBoxColumn>().First().Items.AddRange("Avertissement", "Absence signalée", "Faute de règlement", "Disqualification", "Pénalité");
+
+            // One row per performance, in heat and lane order, tagged "<épreuve>_<série>_<ligne>".
+            foreach (Serie s in FormMain.compet.series.Where(s => s.eprName == epreuve).OrderBy(s => s.numSerie))
+            {
+                foreach (Performance p in s.listPerformances.OrderBy(p => p.ligne))
+                {
+                    Competiteur c = p.comp;
+                    bool saisie = p.penalite != null;
+                    int row;
+                    switch (epreuve)
+                    {
+                        case "Statique":
+                            row = grid.Rows.Add(s.numSerie, p.ligne, c.Sexe, c.Nom, c.Prenom, c.tempsStatique.ToString("mm:ss"),
+                                p.tpsJuge1.TimeOfDay.Ticks > 0 ? p.tpsJuge1.ToString("mm:ss:ff") : "", p.tpsJuge2.TimeOfDay.Ticks > 0 ? p.tpsJuge2.ToString("mm:ss:ff") : "");
+                            break;
+                        case "Dynamique":
+                        case "Dynamique Bi":
+                        case "Dynamique sans palmes":
+                            int annonce = epreuve == "Dynamique" ? c.tempsDyn : epreuve == "Dynamique Bi" ? c.tempsDynBi : c.tempsDNF;
+                            row = grid.Rows.Add(s.numSerie, p.ligne, c.Sexe, c.Nom, c.Prenom, annonce, saisie ? (object)p.nbLongueur : "", saisie ? (object)p.distLue : "");
+                            break;
+                        default:
+                            DateTime annonceTps = epreuve == "16x25" ? c.temps16x25 : epreuve == "16x50" ? c.temps16x50 : c.temps100Ap;
+                            row = grid.Rows.Add(s.numSerie, p.ligne, c.Sexe, c.Nom, c.Prenom, annonceTps.ToString("mm:ss"), saisie ? p.tpsFinale.ToString("mm:ss:ff") : "");
+                            break;
+                    }
+                    grid.Rows[row].Tag = epreuve + "_" + s.numSerie + "_" + p.ligne;
+                    showPerf(grid, row, p);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Shows what is entered and computed of a performance in its row: observation, comment,
+        /// number of penalties, realised performance, penalty, retained performance and points.
+        /// </summary>
+        private void showPerf(DataGridView grid, int row, Performance p)
+        {
+            bool statique = grid == dataGridViewResultatsStatique;
+            bool distance = !statique && grid.ColumnCount > 13;
+            int[] columns = statique ? new[] { 8, 9, -1, 11, 12, 13, 14 } : distance ? new[] { 10, 11, 12, 9, 13, 14, 15 } : new[] { 7, 8, 9, 10, 11, 12, -1 };
+            bool saisie = p.penalite != null;
+            object[] values =
+            {
+                p.observation != null ? p.observation.texte : "",
+                p.commentaire ?? "",
+                saisie ? (object)p.nbPen : "",
+                !saisie ? "" : distance ? (object)p.distanceRealise : p.tpsFinale.ToString("mm:ss:ff"),
+                p.penalite ?? "",
+                !saisie ? "" : distance ? (object)p.distanceRetenue : p.tpsRetenu.ToString("mm:ss:ff"),
+                saisie ? (object)p.points : "",
+            };
+            for (int i = 0; i < columns.Length; i++)
+            {
+                if (columns[i] >= 0)
+                    grid.Rows[row].Cells[columns[i]].Value = values[i];
+            }
+        }
+
         #region perf mgmt
 
         private void dataGridView16x50_CellEndEdit(object sender, DataGridViewCellEventArgs e)
@@ -179,7 +281,7 @@ namespace GalreVel
                             DateTime start = new DateTime(now.Year, now.Month, now.Day, 0, int.Parse(timings[0]), int.Parse(timings[1]), int.Parse(timings[2]) * 10);
                             FormMain.compet.series.Where(s => s.numSerie == int.Parse(tag[1]) && s.eprName == "100m Apnée").First().listPerformances.Where(p => p.ligne == int.Parse(tag[2])).First().tpsFinale = start;
                             removeObservation(perf);
-                            updatePerfFormatSprint(perf, "100 Apnée");
+                            updatePerfFormatSprint(perf, "100m Apnée");
                         }
                         else
                         {
@@ -261,6 +363,216 @@ namespace GalreVel
             }
             currentRowIndex = -1;
             Record.check100mRecord(perf);
+        }
+
+        private void dataGridViewResultatsStatique_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            // Récupération de l'indice de la série et de la performance
+            string[] tag = dataGridViewResultatsStatique.Rows[e.RowIndex].Tag.ToString().Split('_');
+            Performance perf = FormMain.compet.series.Where(s => s.numSerie == int.Parse(tag[1]) && s.eprName == "Statique").First().listPerformances.Where(p => p.ligne == int.Parse(tag[2])).First();
+            currentRowIndex = e.RowIndex;
+            DataGridViewCell cell = dataGridViewResultatsStatique.Rows[e.RowIndex].Cells[e.ColumnIndex];
+
+            switch (e.ColumnIndex)
+            {
+                // Case temps juge 1 et temps juge 2, "mm:ss:cc" comme en 16x50
+                case 6:
+                case 7:
+                    {
+                        string value = cell.Value != null ? cell.Value.ToString() : "";
+                        string[] timings = value.Split(':');
+                        if (timings.Length == 3 && IntegerHelper.CheckIntegers(timings))
+                        {
+                            DateTime now = DateTime.Now;
+                            DateTime temps = new DateTime(now.Year, now.Month, now.Day, 0, int.Parse(timings[0]), int.Parse(timings[1]), int.Parse(timings[2]) * 10);
+                            if (e.ColumnIndex == 6)
+                                perf.tpsJuge1 = temps;
+                            else
+                                perf.tpsJuge2 = temps;
+                            removeObservation(perf);
+                            updatePerfFormatStatique(perf);
+                        }
+                        else
+                        {
+                            MessageBox.Show("Merci de vérifier le format de votre saisie ! Valeur saisie : " + value);
+                            cell.Value = "";
+                        }
+                    }
+                    break;
+                // Case observation
+                case 8:
+                    if (cell.Value != null || penaliteAuto)
+                        manageObservation(perf, penaliteAuto ? "Pénalité" : cell.Value.ToString(), 1);
+                    else
+                        manageObservation(perf, null, 1);
+                    break;
+                // Case Commentaire
+                case 9:
+                    perf.commentaire = cell.Value != null ? cell.Value.ToString() : "";
+                    break;
+            }
+            // On met à jour les colonnes de la datagridview
+            try
+            {
+                showPerf(dataGridViewResultatsStatique, e.RowIndex, perf);
+            }
+            catch
+            {
+            }
+            Record.checkStatiqueRecord(perf);
+            currentRowIndex = -1;
+        }
+
+        private void dataGridViewResultatsDynamique_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            saisieDistance(dataGridViewResultatsDynamique, e, "Dynamique", 2, FormMain.compet.organisation.orgaDyn);
+        }
+
+        private void dataGridViewResultatsDynamiqueBi_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            saisieDistance(dataGridViewResultatsDynamiqueBi, e, "Dynamique Bi", 6, FormMain.compet.organisation.orgaDynBi);
+        }
+
+        private void dataGridViewResultatsDynSansPalmes_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            saisieDistance(dataGridViewResultatsDynSansPalmes, e, "Dynamique sans palmes", 3, FormMain.compet.organisation.orgaSansPalmes);
+        }
+
+        /// <summary>
+        /// The three distance grids share their columns: complete lengths (6), distance read after
+        /// the last length (7), observation (10) and comment (11).
+        /// </summary>
+        private void saisieDistance(DataGridView grid, DataGridViewCellEventArgs e, string eprName, int type, OrganisationMode orga)
+        {
+            // Récupération de l'indice de la série et de la performance
+            string[] tag = grid.Rows[e.RowIndex].Tag.ToString().Split('_');
+            Performance perf = FormMain.compet.series.Where(s => s.numSerie == int.Parse(tag[1]) && s.eprName == eprName).First().listPerformances.Where(p => p.ligne == int.Parse(tag[2])).First();
+            currentRowIndex = e.RowIndex;
+            DataGridViewCell cell = grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            string value = cell.Value != null ? cell.Value.ToString() : "";
+
+            switch (e.ColumnIndex)
+            {
+                // Case nombre de longueurs complètes
+                case 6:
+                    int nbLongueur;
+                    if (int.TryParse(value, out nbLongueur) && nbLongueur >= 0)
+                    {
+                        perf.nbLongueur = nbLongueur;
+                        removeObservation(perf);
+                        updatePerfFormatDistance(perf, type);
+                    }
+                    else
+                    {
+                        CancelInput(cell, "Merci de vérifier le format de votre saisie ! Valeur saisie : " + value);
+                    }
+                    break;
+                // Case distance lue après la dernière longueur, décimales avec une virgule ou un point
+                case 7:
+                    string separateur = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+                    value = value.Replace(",", separateur).Replace(".", separateur);
+                    float distLue;
+                    if (!float.TryParse(value, out distLue))
+                    {
+                        CancelInput(cell, Messages.InputFloatMessageHelper);
+                    }
+                    else if (!CompareReadDistanceToPoolLength(value, orga))
+                    {
+                        CancelInput(cell, Messages.ReadValueNotCompatibleWithPoolLength);
+                    }
+                    else
+                    {
+                        perf.distLue = distLue;
+                        removeObservation(perf);
+                        updatePerfFormatDistance(perf, type);
+                    }
+                    break;
+                // Case observation
+                case 10:
+                    if (cell.Value != null || penaliteAuto)
+                        manageObservation(perf, penaliteAuto ? "Pénalité" : value, type);
+                    else
+                        manageObservation(perf, null, type);
+                    break;
+                // Case Commentaire
+                case 11:
+                    perf.commentaire = value;
+                    break;
+            }
+            // On met à jour les colonnes de la datagridview
+            try
+            {
+                showPerf(grid, e.RowIndex, perf);
+            }
+            catch
+            {
+            }
+            switch (type)
+            {
+                case 2:
+                    Record.checkDynRecord(perf);
+                    break;
+                case 3:
+                    Record.checkDNFRecord(perf);
+                    break;
+                case 6:
+                    Record.checkDynBiRecord(perf);
+                    break;
+            }
+            currentRowIndex = -1;
+        }
+
+        private void dataGridView16x25_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            // Récupération de l'indice de la série et de la performance, comme en 16x50
+            string[] tag = dataGridView16x25.Rows[e.RowIndex].Tag.ToString().Split('_');
+            Performance perf = FormMain.compet.series.Where(s => s.numSerie == int.Parse(tag[1]) && s.eprName == "16x25").First().listPerformances.Where(p => p.ligne == int.Parse(tag[2])).First();
+            currentRowIndex = e.RowIndex;
+            DataGridViewCell cell = dataGridView16x25.Rows[e.RowIndex].Cells[e.ColumnIndex];
+
+            switch (e.ColumnIndex)
+            {
+                // Case temps résultat
+                case 6:
+                    {
+                        string value = cell.Value != null ? cell.Value.ToString() : "";
+                        string[] timings = value.Split(':');
+                        if (timings.Length == 3 && IntegerHelper.CheckIntegers(timings))
+                        {
+                            DateTime now = DateTime.Now;
+                            perf.tpsFinale = new DateTime(now.Year, now.Month, now.Day, 0, int.Parse(timings[0]), int.Parse(timings[1]), int.Parse(timings[2]) * 10);
+                            removeObservation(perf);
+                            updatePerfFormatSprint(perf, "16x25");
+                        }
+                        else
+                        {
+                            MessageBox.Show("Merci de vérifier le format de votre saisie ! Valeur saisie : " + value);
+                            cell.Value = "";
+                        }
+                    }
+                    break;
+                // Case observation
+                case 7:
+                    if (cell.Value != null || penaliteAuto)
+                        manageObservation(perf, penaliteAuto ? "Pénalité" : cell.Value.ToString(), 4);
+                    else
+                        manageObservation(perf, null, 4);
+                    break;
+                // Case Commentaire
+                case 8:
+                    perf.commentaire = cell.Value != null ? cell.Value.ToString() : "";
+                    break;
+            }
+            // On met à jour les colonnes de la datagridview
+            try
+            {
+                showPerf(dataGridView16x25, e.RowIndex, perf);
+            }
+            catch
+            {
+            }
+            Record.Check16XRecord(perf, FormMain.TrialTypes.SixteenXTwentyFive);
+            currentRowIndex = -1;
         }
 
         public static void checkCombineRecord(Competiteur comp, float conbineScore)
@@ -358,6 +670,103 @@ namespace GalreVel
             p.valueToRemove = (float)Math.Round(p.valueToRemove, 0);
             if (p.valueToRemove > 0)
                 p.valueToRemove = p.valueToRemove * -1;
+        }
+
+        /// <summary>
+        /// Number of penalties and their total (setPenalite); without penalties nothing is taken
+        /// off.
+        /// </summary>
+        private void updatePenalites(Performance _perf)
+        {
+            _perf.nbPen = _perf.listPenalite.Count;
+            if (_perf.nbPen == 0)
+                _perf.valueToRemove = 0;
+            setPenalite(_perf);
+        }
+
+        /// <summary>
+        /// A realised performance under its announcement gets the automatic penalty for the
+        /// shortfall: the observation cell of the row being edited is edited again as "Pénalité"
+        /// with penaliteAuto, as the grids' handlers do. Once only, for an active performance.
+        /// </summary>
+        private void appliquerPenaliteAuto(Performance _perf, bool sousAnnonce, Action<object, DataGridViewCellEventArgs> cellEndEdit, int colonneObservation)
+        {
+            if (sousAnnonce && _perf.isActive && currentRowIndex >= 0 && !_perf.listPenalite.ContainsKey(frmPenaliteSelection.PerfAnnonceeNonRespectee))
+            {
+                penaliteAuto = true;
+                cellEndEdit(this, new DataGridViewCellEventArgs(colonneObservation, currentRowIndex));
+            }
+        }
+
+        /// <summary>
+        /// Statique: the realised time is the mean of the judges' times entered; the penalties
+        /// are taken off in seconds; 0.4 point per second of the retained time.
+        /// </summary>
+        private void updatePerfFormatStatique(Performance _perf)
+        {
+            List<DateTime> temps = new List<DateTime> { _perf.tpsJuge1, _perf.tpsJuge2 }.Where(t => t.TimeOfDay.Ticks > 0).ToList();
+            _perf.tpsFinale = DateTime.Today.AddTicks(temps.Count > 0 ? (long)temps.Average(t => t.TimeOfDay.Ticks) : 0);
+            updatePenalites(_perf);
+            TimeSpan retenu = _perf.tpsFinale.TimeOfDay + TimeSpan.FromSeconds(_perf.valueToRemove);
+            if (retenu < TimeSpan.Zero || !_perf.isActive)
+                retenu = TimeSpan.Zero;
+            _perf.tpsRetenu = _perf.tpsFinale.Date + retenu;
+            if (_perf.isActive)
+                _perf.penalite = _perf.valueToRemove + " s";
+            _perf.points = 0.4f * (float)retenu.TotalSeconds;
+            appliquerPenaliteAuto(_perf, temps.Count > 0 && _perf.tpsFinale.TimeOfDay < _perf.comp.tempsStatique.TimeOfDay, dataGridViewResultatsStatique_CellEndEdit, 8);
+        }
+
+        private void updatePerfFormatDyn(Performance _perf)
+        {
+            updatePerfFormatDistance(_perf, 2);
+        }
+
+        private void updatePerfFormatDynBi(Performance _perf)
+        {
+            updatePerfFormatDistance(_perf, 6);
+        }
+
+        private void updatePerfFormatDNF(Performance _perf)
+        {
+            updatePerfFormatDistance(_perf, 3);
+        }
+
+        /// <summary>
+        /// Distances (type 2 Dynamique, 3 sans palmes, 6 Dynamique Bi): complete lengths times the
+        /// pool length plus the distance read; the penalties are taken off in metres; 1 point per
+        /// metre retained.
+        /// </summary>
+        private void updatePerfFormatDistance(Performance _perf, int type)
+        {
+            Organisation orga = FormMain.compet.organisation;
+            OrganisationMode mode = type == 2 ? orga.orgaDyn : type == 6 ? orga.orgaDynBi : orga.orgaSansPalmes;
+            int annonce = type == 2 ? _perf.comp.tempsDyn : type == 6 ? _perf.comp.tempsDynBi : _perf.comp.tempsDNF;
+            _perf.distanceRealise = _perf.nbLongueur * Tools.convertToFloat(mode.longueurBassin) + _perf.distLue;
+            updatePenalites(_perf);
+            _perf.distanceRetenue = _perf.isActive ? Math.Max(0, _perf.distanceRealise + _perf.valueToRemove) : 0;
+            if (_perf.isActive)
+                _perf.penalite = _perf.valueToRemove + " m";
+            _perf.points = _perf.distanceRetenue;
+            Action<object, DataGridViewCellEventArgs> cellEndEdit = type == 2 ? dataGridViewResultatsDynamique_CellEndEdit : type == 6 ? (Action<object, DataGridViewCellEventArgs>)dataGridViewResultatsDynamiqueBi_CellEndEdit : dataGridViewResultatsDynSansPalmes_CellEndEdit;
+            appliquerPenaliteAuto(_perf, _perf.distanceRealise > 0 && _perf.distanceRealise < annonce, cellEndEdit, 10);
+        }
+
+        /// <summary>
+        /// Sprints (16x25, 16x50, 100m Apnée): the time entered; the penalties are added in
+        /// seconds ("+N s"); no points.
+        /// </summary>
+        private void updatePerfFormatSprint(Performance _perf, string epreuve)
+        {
+            updatePenalites(_perf);
+            _perf.tpsRetenu = _perf.isActive ? _perf.tpsFinale.AddSeconds(-_perf.valueToRemove) : new DateTime();
+            if (_perf.isActive)
+                _perf.penalite = "+" + Math.Abs(_perf.valueToRemove) + " s";
+            _perf.points = 0;
+            Competiteur c = _perf.comp;
+            DateTime annonce = epreuve == "16x25" ? c.temps16x25 : epreuve == "16x50" ? c.temps16x50 : c.temps100Ap;
+            Action<object, DataGridViewCellEventArgs> cellEndEdit = epreuve == "16x25" ? dataGridView16x25_CellEndEdit : epreuve == "16x50" ? (Action<object, DataGridViewCellEventArgs>)dataGridView16x50_CellEndEdit : dataGridView100mApnee_CellEndEdit;
+            appliquerPenaliteAuto(_perf, _perf.tpsFinale.TimeOfDay.Ticks > 0 && _perf.tpsFinale.TimeOfDay > annonce.TimeOfDay, cellEndEdit, 7);
         }
 
         private void manageObservation(Performance _perf, string value, int type)
@@ -479,8 +888,8 @@ namespace GalreVel
                 frm.checkedListBox1.Items.Clear();
                 foreach (string curKeyValue in FormMain.listDesignationObservation.Where(c => c.Key == value).FirstOrDefault().Value)
                 {
-                    // "non respect perf annoncée" is never offered here for manual selection.
-                    if (curKeyValue != "non respect perf annoncée")
+                    // "non respect perf annoncée" is offered only for the automatic penalty.
+                    if (curKeyValue != "non respect perf annoncée" || penaliteAuto)
                     {
                         frm.checkedListBox1.Items.Add(curKeyValue);
 
@@ -646,6 +1055,124 @@ namespace GalreVel
             dataGridViewCell.Value = "";
             MessageBox.Show(message);
         }
+
+        #region controls
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.DataGridView dataGridViewResultatsStatique;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblEpreuve;
+        private System.Windows.Forms.DataGridView dataGridViewResultatsDynamique;
+        private System.Windows.Forms.DataGridView dataGridViewResultatsDynamiqueBi;
+        private System.Windows.Forms.DataGridView dataGridViewResultatsDynSansPalmes;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.DataGridView dataGridView16x50;
+        private System.Windows.Forms.DataGridView dataGridView16x25;
+        private System.Windows.Forms.DataGridView dataGridView100mApnee;
+        private System.Windows.Forms.PictureBox pictObsHelp;
+        private System.Windows.Forms.DataGridViewTextBoxColumn serieStatique;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ligneStatique;
+        private System.Windows.Forms.DataGridViewTextBoxColumn genre;
+        private System.Windows.Forms.DataGridViewTextBoxColumn nom;
+        private System.Windows.Forms.DataGridViewTextBoxColumn prenom;
+        private System.Windows.Forms.DataGridViewTextBoxColumn perf_annonce;
+        private System.Windows.Forms.DataGridViewTextBoxColumn perf_juge_1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn perf_juge_2;
+        private System.Windows.Forms.DataGridViewComboBoxColumn observation;
+        private System.Windows.Forms.DataGridViewTextBoxColumn commentaire;
+        private System.Windows.Forms.DataGridViewTextBoxColumn faux_depart;
+        private System.Windows.Forms.DataGridViewTextBoxColumn perf_realisee;
+        private System.Windows.Forms.DataGridViewTextBoxColumn penalite;
+        private System.Windows.Forms.DataGridViewTextBoxColumn perf_retenue;
+        private System.Windows.Forms.DataGridViewTextBoxColumn points;
+        private System.Windows.Forms.DataGridViewTextBoxColumn serieDyn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ligneDyn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
+        private System.Windows.Forms.DataGridViewTextBoxColumn nb_longueur_compl;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dist_lue_plus;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dist_approx;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn9;
+        private System.Windows.Forms.DataGridViewComboBoxColumn dataGridViewComboBoxColumn1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn7;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn8;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn10;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn11;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn12;
+        private System.Windows.Forms.DataGridViewTextBoxColumn bi_palmes;
+        private System.Windows.Forms.DataGridViewTextBoxColumn serieDynBi;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ligneDynBi;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn100;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn200;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn300;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn400;
+        private System.Windows.Forms.DataGridViewTextBoxColumn nb_longueur_compl_bi;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dist_lue_plus_bi;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dist_approx_bi;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn900;
+        private System.Windows.Forms.DataGridViewComboBoxColumn dataGridViewComboBoxColumn100;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn700;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn800;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1000;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1100;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1200;
+        private System.Windows.Forms.DataGridViewTextBoxColumn serieDNF;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ligneDNF;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn6;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn13;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn14;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn15;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn16;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn17;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn18;
+        private System.Windows.Forms.DataGridViewComboBoxColumn dataGridViewComboBoxColumn2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn19;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn20;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn21;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn22;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn23;
+        private System.Windows.Forms.DataGridViewTextBoxColumn serie16x25;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ligne16x25;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn24;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn25;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn26;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn27;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn28;
+        private System.Windows.Forms.DataGridViewComboBoxColumn dataGridViewComboBoxColumn3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn30;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn31;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn32;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn33;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn34;
+        private System.Windows.Forms.DataGridViewTextBoxColumn serie16x50;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ligne16x50;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn44;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn45;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn46;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn47;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn48;
+        private System.Windows.Forms.DataGridViewComboBoxColumn dataGridViewComboBoxColumn5;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn49;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn50;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn51;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn52;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn53;
+        private System.Windows.Forms.DataGridViewTextBoxColumn serie;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ligne;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn29;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn35;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn36;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn37;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn38;
+        private System.Windows.Forms.DataGridViewComboBoxColumn dataGridViewComboBoxColumn4;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn39;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn40;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn41;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn42;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn43;
+        #endregion controls
 
         protected override void Dispose(bool disposing)
         {
