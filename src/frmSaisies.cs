@@ -713,7 +713,7 @@ namespace GalreVel
             _perf.tpsRetenu = _perf.tpsFinale.Date + retenu;
             if (_perf.isActive)
                 _perf.penalite = _perf.valueToRemove + " s";
-            _perf.points = 0.4f * (float)retenu.TotalSeconds;
+            _perf.points = (float)Math.Round(0.4 * retenu.TotalSeconds, 3);
             appliquerPenaliteAuto(_perf, temps.Count > 0 && _perf.tpsFinale.TimeOfDay < _perf.comp.tempsStatique.TimeOfDay, dataGridViewResultatsStatique_CellEndEdit, 8);
         }
 
@@ -742,9 +742,9 @@ namespace GalreVel
             Organisation orga = FormMain.compet.organisation;
             OrganisationMode mode = type == 2 ? orga.orgaDyn : type == 6 ? orga.orgaDynBi : orga.orgaSansPalmes;
             int annonce = type == 2 ? _perf.comp.tempsDyn : type == 6 ? _perf.comp.tempsDynBi : _perf.comp.tempsDNF;
-            _perf.distanceRealise = _perf.nbLongueur * Tools.convertToFloat(mode.longueurBassin) + _perf.distLue;
+            _perf.distanceRealise = (float)Math.Round(_perf.nbLongueur * Tools.convertToFloat(mode.longueurBassin) + _perf.distLue, 2);
             updatePenalites(_perf);
-            _perf.distanceRetenue = _perf.isActive ? Math.Max(0, _perf.distanceRealise + _perf.valueToRemove) : 0;
+            _perf.distanceRetenue = _perf.isActive ? (float)Math.Round(Math.Max(0, _perf.distanceRealise + _perf.valueToRemove), 2) : 0;
             if (_perf.isActive)
                 _perf.penalite = _perf.valueToRemove + " m";
             _perf.points = _perf.distanceRetenue;

@@ -90,7 +90,7 @@ namespace GalreVel.Tests
             typeof(DataGridView).GetMethod("OnCellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
         }
 
-        private string[] Cells(int row, params int[] columns) => columns.Select(c => Convert.ToString(grid.Rows[row].Cells[c].Value)).ToArray();
+        private string[] Cells(int row, params int[] columns) => columns.Select(c => Convert.ToString(grid.Rows[row].Cells[c].FormattedValue)).ToArray();
 
         private Performance Perf(string epreuve, string licence) =>
             FormMain.compet.series.Where(s => s.eprName == epreuve).SelectMany(s => s.listPerformances).Single(p => p.comp.Licence == licence);
