@@ -17,6 +17,7 @@ namespace GalreVel
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.lblStatut = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuFichier = new System.Windows.Forms.ToolStripMenuItem("Fichier");
+            this.menuCompetition = new System.Windows.Forms.ToolStripMenuItem("Compétition");
             this.menuImport = new System.Windows.Forms.ToolStripMenuItem("Import");
             this.menuSeries = new System.Windows.Forms.ToolStripMenuItem("Séries");
             this.menuStrip.SuspendLayout();
@@ -30,6 +31,10 @@ namespace GalreVel
             this.menuSauvegarder = addMenuItem(menuFichier, "Sauvegarder", menuSauvegarder_Click);
             this.menuFichier.DropDownItems.Add(new System.Windows.Forms.ToolStripSeparator());
             this.menuQuitter = addMenuItem(menuFichier, "Quitter", menuQuitter_Click);
+            // 
+            // menuCompetition
+            // 
+            this.menuOrganisation = addMenuItem(menuCompetition, "Organisation...", menuOrganisation_Click);
             // 
             // menuImport
             // 
@@ -55,6 +60,7 @@ namespace GalreVel
             // 
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuFichier,
+            this.menuCompetition,
             this.menuImport,
             this.menuSeries});
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
@@ -105,6 +111,8 @@ namespace GalreVel
         private System.Windows.Forms.ToolStripMenuItem menuOuvrir;
         private System.Windows.Forms.ToolStripMenuItem menuSauvegarder;
         private System.Windows.Forms.ToolStripMenuItem menuQuitter;
+        private System.Windows.Forms.ToolStripMenuItem menuCompetition;
+        private System.Windows.Forms.ToolStripMenuItem menuOrganisation;
         private System.Windows.Forms.ToolStripMenuItem menuImport;
         private System.Windows.Forms.ToolStripMenuItem menuImportCompetiteursXml;
         private System.Windows.Forms.ToolStripMenuItem menuImportCompetiteursCsv;

@@ -53,6 +53,7 @@ namespace GalreVel
         {
             InitializeComponent();
             competMenuItems.AddRange(new[] { menuSauvegarder, menuImportCompetiteursXml, menuImportCompetiteursCsv, menuImportJuges, menuCalculSeries });
+            competMenuItems.Add(menuOrganisation);
             addTrialMenuItems(TrialTypes.Static, menuSeriesStatique);
             addTrialMenuItems(TrialTypes.Dynamic, menuSeriesDynamique);
             addTrialMenuItems(TrialTypes.DynamicBiFin, menuSeriesDynamiqueBi);
@@ -444,6 +445,22 @@ namespace GalreVel
         private void menuCalculSerie_Click(object sender, EventArgs e)
         {
             compet.calculateSeries((string)((ToolStripMenuItem)sender).Tag);
+        }
+
+        #endregion
+
+        #region organisation
+
+        /// <summary>
+        /// Opens the organisation screen of the open competition (brings it forward when it is open).
+        /// </summary>
+        private void menuOrganisation_Click(object sender, EventArgs e)
+        {
+            frmOrganisation form = MdiChildren.OfType<frmOrganisation>().FirstOrDefault();
+            if (form == null)
+                new frmOrganisation { MdiParent = this }.Show();
+            else
+                form.Activate();
         }
 
         #endregion

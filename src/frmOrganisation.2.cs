@@ -247,7 +247,7 @@ namespace GalreVel
                 // The first five levels are kept only so older competitions still open. A
                 // competition already saved at one of those levels keeps it. Choosing one of them
                 // anew is refused.
-                if (niveauCompetCmb.SelectedIndex < 5 && niveauCompetCmb.Text != FormMain.compet.organisation.niveau)
+                if (niveauCompetCmb.SelectedIndex < 5 && niveauCompetCmb.Text != (FormMain.compet.organisation.niveau ?? ""))
                 {
                     MessageBox.Show("Vous ne pouvez pas choisir ce niveau de compétition. Il est conservé pour permettre l'ouverture des anciennes compétition uniquement.", "Niveau interdit", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     // Resetting Text fires this handler again. The text now equals the stored
@@ -317,7 +317,7 @@ namespace GalreVel
                 try
                 {
                     lblTitreCompetition.Text = FormMain.compet.name;
-                    dtCompet.Value = FormMain.compet.date;
+                    dtCompet.Value = FormMain.compet.date == DateTime.MinValue ? DateTime.Today : FormMain.compet.date;
                     organizerNameTxtBox.Text = FormMain.compet.OrganizerName;
                     organizerMailTxtBox.Text = FormMain.compet.OrganizerMail;
                     niveauCompetCmb.Text = FormMain.compet.organisation.niveau;
@@ -550,7 +550,7 @@ namespace GalreVel
             try
             {
                 //Supprime tous les traces ED précédent
-                if (Directory.Exists(Tools.repFiles + "\\" + Tools.repCompet))
+                if (Tools.repCompet != "" && Directory.Exists(Tools.repFiles + "\\" + Tools.repCompet))
                 {
                     // Deletes the folder recursively with everything in it. Errors, such as a file
                     // still open, are ignored, and the rest of the method still runs.
