@@ -17,8 +17,10 @@ namespace GalreVel
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.lblStatut = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuFichier = new System.Windows.Forms.ToolStripMenuItem("Fichier");
+            this.menuCompetition = new System.Windows.Forms.ToolStripMenuItem("Compétition");
             this.menuImport = new System.Windows.Forms.ToolStripMenuItem("Import");
             this.menuSeries = new System.Windows.Forms.ToolStripMenuItem("Séries");
+            this.menuSaisies = new System.Windows.Forms.ToolStripMenuItem("Saisies");
             this.menuImpressions = new System.Windows.Forms.ToolStripMenuItem("Impressions");
             this.menuStrip.SuspendLayout();
             this.statusStrip.SuspendLayout();
@@ -31,6 +33,10 @@ namespace GalreVel
             this.menuSauvegarder = addMenuItem(menuFichier, "Sauvegarder", menuSauvegarder_Click);
             this.menuFichier.DropDownItems.Add(new System.Windows.Forms.ToolStripSeparator());
             this.menuQuitter = addMenuItem(menuFichier, "Quitter", menuQuitter_Click);
+            // 
+            // menuCompetition
+            // 
+            this.menuOrganisation = addMenuItem(menuCompetition, "Organisation...", menuOrganisation_Click);
             // 
             // menuImport
             // 
@@ -52,6 +58,11 @@ namespace GalreVel
             this.menuSeries16x50 = addMenuItem(menuSeries, "16x50", menuCalculSerie_Click);
             this.menuSeries100m = addMenuItem(menuSeries, "100m Apnée", menuCalculSerie_Click);
             // 
+            // menuSaisies: one item per discipline, its Tag the discipline's name
+            // 
+            foreach (string epreuve in new[] { "Statique", "Dynamique", "Dynamique Bi", "Dynamique sans palmes", "16x25", "16x50", "100m Apnée" })
+                addMenuItem(menuSaisies, epreuve, menuSaisies_Click);
+            // 
             // menuImpressions
             // 
             this.menuValidationCompetiteurs = addMenuItem(menuImpressions, "Feuille d'émargement des compétiteurs", menuValidationCompetiteurs_Click);
@@ -68,8 +79,10 @@ namespace GalreVel
             // 
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuFichier,
+            this.menuCompetition,
             this.menuImport,
-            this.menuSeries});
+            this.menuSeries,
+            this.menuSaisies});
             this.menuStrip.Items.Add(this.menuImpressions);
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
             this.menuStrip.Name = "menuStrip";
@@ -119,6 +132,8 @@ namespace GalreVel
         private System.Windows.Forms.ToolStripMenuItem menuOuvrir;
         private System.Windows.Forms.ToolStripMenuItem menuSauvegarder;
         private System.Windows.Forms.ToolStripMenuItem menuQuitter;
+        private System.Windows.Forms.ToolStripMenuItem menuCompetition;
+        private System.Windows.Forms.ToolStripMenuItem menuOrganisation;
         private System.Windows.Forms.ToolStripMenuItem menuImport;
         private System.Windows.Forms.ToolStripMenuItem menuImportCompetiteursXml;
         private System.Windows.Forms.ToolStripMenuItem menuImportCompetiteursCsv;
@@ -133,6 +148,7 @@ namespace GalreVel
         private System.Windows.Forms.ToolStripMenuItem menuSeries16x25;
         private System.Windows.Forms.ToolStripMenuItem menuSeries16x50;
         private System.Windows.Forms.ToolStripMenuItem menuSeries100m;
+        private System.Windows.Forms.ToolStripMenuItem menuSaisies;
         private System.Windows.Forms.ToolStripMenuItem menuImpressions;
         private System.Windows.Forms.ToolStripMenuItem menuValidationCompetiteurs;
         private System.Windows.Forms.ToolStripMenuItem menuSpeaker;

@@ -54,6 +54,7 @@ namespace GalreVel
         {
             InitializeComponent();
             competMenuItems.AddRange(new[] { menuSauvegarder, menuImportCompetiteursXml, menuImportCompetiteursCsv, menuImportJuges, menuCalculSeries });
+            competMenuItems.Add(menuOrganisation);
             addTrialMenuItems(TrialTypes.Static, menuSeriesStatique);
             addTrialMenuItems(TrialTypes.Dynamic, menuSeriesDynamique);
             addTrialMenuItems(TrialTypes.DynamicBiFin, menuSeriesDynamiqueBi);
@@ -61,6 +62,9 @@ namespace GalreVel
             addTrialMenuItems(TrialTypes.SixteenXTwentyFive, menuSeries16x25);
             addTrialMenuItems(TrialTypes.SixteenXFifty, menuSeries16x50);
             addTrialMenuItems(TrialTypes.OneHundredFreeDiving, menuSeries100m);
+            // The Saisies items are in the order of TrialTypes.
+            for (int i = 0; i < menuSaisies.DropDownItems.Count; i++)
+                addTrialMenuItems((TrialTypes)i, (ToolStripMenuItem)menuSaisies.DropDownItems[i]);
             competMenuItems.AddRange(new[] { menuValidationCompetiteurs, menuSpeaker, menuClassement, menuClassementCombine, menuProcesVerbal, menuExportCmas });
             foreach (TrialTypes trialType in Enum.GetValues(typeof(TrialTypes)))
                 addTrialMenuItems(trialType, (ToolStripMenuItem)menuSpeaker.DropDownItems[(int)trialType]);
@@ -452,6 +456,37 @@ namespace GalreVel
 
         #endregion
 
+        #region results entry
+
+        /// <summary>
+        /// Opens the results entry screen of the item's discipline (its Tag) in the main window.
+        /// </summary>
+        private void menuSaisies_Click(object sender, EventArgs e)
+        {
+            frmSaisies frm = new frmSaisies((string)((ToolStripMenuItem)sender).Tag);
+            frm.MdiParent = this;
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
+        }
+
+        #endregion
+
+        #region organisation
+
+        /// <summary>
+        /// Opens the organisation screen of the open competition (brings it forward when it is open).
+        /// </summary>
+        private void menuOrganisation_Click(object sender, EventArgs e)
+        {
+            frmOrganisation form = MdiChildren.OfType<frmOrganisation>().FirstOrDefault();
+            if (form == null)
+                new frmOrganisation { MdiParent = this }.Show();
+            else
+                form.Activate();
+        }
+
+        #endregion
+
         #region impressions
 
         private void menuValidationCompetiteurs_Click(object sender, EventArgs e)
@@ -484,7 +519,7 @@ namespace GalreVel
 
         private void menuClassementCombine_Click(object sender, EventArgs e)
         {
-            // PENDING-COMBINE new Combine("").print("", "CLASSEMENT COMBINE");
+            new Combine("").print("", "CLASSEMENT COMBINE");
         }
 
         private void menuProcesVerbal_Click(object sender, EventArgs e)

@@ -232,6 +232,28 @@ namespace GalreVel.Tests
         }
 
         [Fact]
+        public void CombinedRankingSumsTheTeamDisciplinesAndOffersTheRecord()
+        {
+            StartWithResults();
+            Distance("Dynamique sans palmes", "DURAND", 86f, 86f);
+            FormMain.records.Add(new GalreVel.Classes.Record { Epreuve = "Combiné", Nageur = "LEROY Sophie", License = "J-01", Score = "250" });
+            using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes))
+            {
+                Menus.Click(main, "Impressions", "Classement combiné");
+                Assert.Single(boxes.Texts);
+            }
+
+            // Only MARTIN and DURAND took part in all three: 60,68 + 87,5 + 100 and 62 + 150 + 86.
+            InOrder(PdfText(Path.Combine(Dossier, "CLASSEMENT COMBINE.pdf")), "CLASSEMENT COMBINE", "Open",
+                "Femmes", "Place Compétiteur Club Statique Dynamique Dynamique sans palmes Total", "1 MARTIN Julie Apnée Paris 60,68 87,5 100 248,18",
+                "Hommes", "1 DURAND Paul Apnée Paris 62 150 86 298", "Page 1 sur 1");
+            Assert.DoesNotContain("PETIT", PdfText(Path.Combine(Dossier, "CLASSEMENT COMBINE.pdf")));
+            GalreVel.Classes.Record record = FormMain.records.Single(r => r.Epreuve.Contains("Combin"));
+            Assert.Equal("DURAND Paul", record.Nageur);
+            Assert.Equal("298", record.Score);
+        }
+
+        [Fact]
         public void CmasExportWritesOneLinePerAthleteAndDiscipline()
         {
             StartWithResults();
