@@ -22,6 +22,7 @@ namespace GalreVel
             this.menuSeries = new System.Windows.Forms.ToolStripMenuItem("Séries");
             this.menuSaisies = new System.Windows.Forms.ToolStripMenuItem("Saisies");
             this.menuImpressions = new System.Windows.Forms.ToolStripMenuItem("Impressions");
+            this.menuEnvoi = new System.Windows.Forms.ToolStripMenuItem("Envoi");
             this.menuStrip.SuspendLayout();
             this.statusStrip.SuspendLayout();
             this.SuspendLayout();
@@ -75,6 +76,10 @@ namespace GalreVel
             this.menuImpressions.DropDownItems.Add(new System.Windows.Forms.ToolStripSeparator());
             this.menuExportCmas = addMenuItem(menuImpressions, "Export CMAS (CSV)", menuExportCmas_Click);
             // 
+            // menuEnvoi
+            // 
+            this.menuEnvoiResultats = addMenuItem(menuEnvoi, "Envoyer les résultats...", menuEnvoiResultats_Click);
+            // 
             // menuStrip
             // 
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -84,6 +89,7 @@ namespace GalreVel
             this.menuSeries,
             this.menuSaisies});
             this.menuStrip.Items.Add(this.menuImpressions);
+            this.menuStrip.Items.Add(this.menuEnvoi);
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
             this.menuStrip.Name = "menuStrip";
             this.menuStrip.Size = new System.Drawing.Size(1024, 24);
@@ -156,5 +162,7 @@ namespace GalreVel
         private System.Windows.Forms.ToolStripMenuItem menuClassementCombine;
         private System.Windows.Forms.ToolStripMenuItem menuProcesVerbal;
         private System.Windows.Forms.ToolStripMenuItem menuExportCmas;
+        private System.Windows.Forms.ToolStripMenuItem menuEnvoi;
+        private System.Windows.Forms.ToolStripMenuItem menuEnvoiResultats;
     }
 }

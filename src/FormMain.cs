@@ -66,6 +66,7 @@ namespace GalreVel
             for (int i = 0; i < menuSaisies.DropDownItems.Count; i++)
                 addTrialMenuItems((TrialTypes)i, (ToolStripMenuItem)menuSaisies.DropDownItems[i]);
             competMenuItems.AddRange(new[] { menuValidationCompetiteurs, menuSpeaker, menuClassement, menuClassementCombine, menuProcesVerbal, menuExportCmas });
+            competMenuItems.Add(menuEnvoiResultats);
             foreach (TrialTypes trialType in Enum.GetValues(typeof(TrialTypes)))
                 addTrialMenuItems(trialType, (ToolStripMenuItem)menuSpeaker.DropDownItems[(int)trialType]);
         }
@@ -538,6 +539,18 @@ namespace GalreVel
                 log.Error("Export CMAS", ex);
                 MessageBox.Show("Une erreur s'est produite pendant la génération ! Merci de vérifier que le fichier n'est pas ouvert sur votre système.");
             }
+        }
+
+        #endregion
+
+        #region envoi
+
+        /// <summary>
+        /// Opens the dialog that sends the results to the federation's server.
+        /// </summary>
+        private void menuEnvoiResultats_Click(object sender, EventArgs e)
+        {
+            new frmSendResults { MdiParent = this }.Show();
         }
 
         #endregion

@@ -86,7 +86,12 @@ namespace iTextSharp.text.pdf
         private readonly Document document;
         private PdfWriter(LP.PdfWriter writer, Document document) { this.writer = writer; this.document = document; }
 
-        public static PdfWriter GetInstance(Document document, Stream os) => new PdfWriter(LP.PdfWriter.GetInstance(document.document, os), document);
+        /// <summary>As in iTextSharp 5, closing the document closes the stream.</summary>
+        public static PdfWriter GetInstance(Document document, Stream os)
+        {
+            document.stream = os;
+            return new PdfWriter(LP.PdfWriter.GetInstance(document.document, os), document);
+        }
 
         public int PageNumber => writer.PageNumber;
         public PdfContentByte DirectContent => new PdfContentByte(writer.DirectContent);

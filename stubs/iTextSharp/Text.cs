@@ -110,6 +110,7 @@ namespace iTextSharp.text
     public class Document
     {
         internal readonly L.Document document;
+        internal Stream stream;
         public Document(Rectangle pageSize, float marginLeft, float marginRight, float marginTop, float marginBottom)
         {
             document = new L.Document(pageSize.rectangle, marginLeft, marginRight, marginTop, marginBottom);
@@ -119,7 +120,11 @@ namespace iTextSharp.text
         public int PageNumber => document.PageNumber;
 
         public void Open() => document.Open();
-        public void Close() => document.Close();
+        public void Close()
+        {
+            document.Close();
+            stream?.Close();
+        }
         public bool NewPage() => document.NewPage();
         public bool Add(Paragraph paragraph) => document.Add(paragraph.phrase);
         public bool Add(pdf.PdfPTable table) => document.Add(table.table);

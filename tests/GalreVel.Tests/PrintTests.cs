@@ -15,15 +15,15 @@ namespace GalreVel.Tests
     /// opening them. The page header reads its logo beside the executable, here the test host: it
     /// is put there for the test.
     /// </summary>
-    public class PrintTests : CompetitionTest
+    public abstract class PrintingTest : CompetitionTest
     {
-        private string Dossier => Path.Combine(folder, "Open_CNApnee");
-        private string Ouverts => Path.Combine(folder, "opened.txt");
-        private readonly string path = Environment.GetEnvironmentVariable("PATH");
-        private readonly string logoHote = Path.Combine(Application.StartupPath, "Resources", "logo_bradelor.jpg");
-        private readonly bool logoCopie;
+        protected string Dossier => Path.Combine(folder, "Open_CNApnee");
+        protected string Ouverts => Path.Combine(folder, "opened.txt");
+        protected readonly string path = Environment.GetEnvironmentVariable("PATH");
+        protected readonly string logoHote = Path.Combine(Application.StartupPath, "Resources", "logo_bradelor.jpg");
+        protected readonly bool logoCopie;
 
-        public PrintTests()
+        protected PrintingTest()
         {
             string bin = Path.Combine(folder, "bin");
             Directory.CreateDirectory(bin);
@@ -46,10 +46,10 @@ namespace GalreVel.Tests
             base.Dispose();
         }
 
-        private static Performance Perf(string eprName, string nom) =>
+        protected static Performance Perf(string eprName, string nom) =>
             FormMain.compet.series.Where(s => s.eprName == eprName).SelectMany(s => s.listPerformances).Single(p => p.comp.Nom == nom);
 
-        private static void Temps(string eprName, string nom, int minutes, int secondes, int centiemes, float points)
+        protected static void Temps(string eprName, string nom, int minutes, int secondes, int centiemes, float points)
         {
             Performance p = Perf(eprName, nom);
             p.tpsRetenu = DateTime.MinValue.Add(new TimeSpan(0, 0, minutes, secondes, centiemes * 10));
@@ -57,7 +57,7 @@ namespace GalreVel.Tests
             p.penalite = "0 m";
         }
 
-        private static void Distance(string eprName, string nom, float metres, float points)
+        protected static void Distance(string eprName, string nom, float metres, float points)
         {
             Performance p = Perf(eprName, nom);
             p.distanceRetenue = metres;
@@ -69,7 +69,7 @@ namespace GalreVel.Tests
         /// The competition saved in its folder with results in Statique, Dynamique, sans palmes and
         /// 8x25; 12x50 has heats without results, 100m Apnée no heat.
         /// </summary>
-        private void StartWithResults()
+        protected void StartWithResults()
         {
             StartCompetition();
             Competition compet = FormMain.compet;
@@ -115,7 +115,7 @@ namespace GalreVel.Tests
             Temps("16x25", "DURAND", 4, 20, 0, 0f);
         }
 
-        private static string PdfText(string file)
+        protected static string PdfText(string file)
         {
             Assert.True(File.Exists(file), file);
             using (Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + file + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }))
@@ -126,7 +126,7 @@ namespace GalreVel.Tests
             }
         }
 
-        private static int PdfImages(string file)
+        protected static int PdfImages(string file)
         {
             using (Process pdfimages = Process.Start(new ProcessStartInfo("pdfimages", "-list \"" + file + "\"") { UseShellExecute = false, RedirectStandardOutput = true }))
             {
@@ -139,7 +139,7 @@ namespace GalreVel.Tests
         /// <summary>
         /// The program had the file opened (xdg-open runs on its own, so it is waited for).
         /// </summary>
-        private void AssertOuvert(string file)
+        protected void AssertOuvert(string file)
         {
             for (int i = 0; i < 100 && !(File.Exists(Ouverts) && File.ReadAllText(Ouverts).Contains(file)); i++)
                 System.Threading.Thread.Sleep(50);
@@ -149,7 +149,7 @@ namespace GalreVel.Tests
         /// <summary>
         /// Asserts the texts appear in this order.
         /// </summary>
-        private static void InOrder(string text, params string[] parts)
+        protected static void InOrder(string text, params string[] parts)
         {
             int at = 0;
             foreach (string part in parts)
@@ -160,6 +160,10 @@ namespace GalreVel.Tests
             }
         }
 
+    }
+
+    public class PrintTests : PrintingTest
+    {
         [Fact]
         public void SignInSheetListsTheAthletesWithBothLogos()
         {
