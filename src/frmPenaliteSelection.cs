@@ -133,7 +133,7 @@ namespace GalreVel
                 getTrial(t.type).Value(c, disqualified || earlier);
 
             List<string> activated = FormMain.compet.GetActivatedTrialsList(false);
-            List<string> left = later.Where(t => activated.Contains(t.name)).Select(t => t.name).ToList();
+            List<string> left = later.Where(t => activated.Contains(t.name)).Select(t => Services.Classement.getLibelle(t.name)).ToList();
             if (afficherMessage && disqualified && left.Count > 0)
                 MessageBox.Show(c.Nom + " " + c.Prenom + " est disqualifié(e) des épreuves suivantes : " + string.Join(", ", left), "Disqualification");
         }

@@ -49,7 +49,7 @@ namespace GalreVel
 
         private void frmSaisies_Load(object sender, EventArgs e)
         {
-            lblEpreuve.Text = epreuve;
+            lblEpreuve.Text = Services.Classement.getLibelle(epreuve);
             DataGridView grid = getGrid();
             foreach (DataGridView g in panel1.Controls.OfType<DataGridView>())
                 g.Visible = g == grid;

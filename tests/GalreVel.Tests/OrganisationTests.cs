@@ -193,6 +193,7 @@ namespace GalreVel.Tests
             TextBox[] places = { org.lieuStat, org.lieuDyn, org.lieuDynBi, org.lieuSPalmes, org.lieu16x25, org.lieu16x50, org.lieu100m };
             Assert.All(places, box => Assert.Equal("Nemours", box.Text));
             Assert.All(new[] { orga.orgaStatique, orga.orgaDyn, orga.orgaDynBi, orga.orgaSansPalmes, orga.orga16x25, orga.orga16x50, orga.orga100m }, mode => Assert.Equal("Nemours", mode.lieu));
+            Assert.Equal("Nemours", FormMain.compet.place);
 
             org.lieu16x50.Text = "Melun";
             Assert.All(places, box => Assert.Equal("Melun", box.Text));

@@ -103,9 +103,10 @@ namespace GalreVel.Tests
             main.ActivateCompetMenu();
             foreach (string epreuve in Epreuves)
             {
-                frmSaisies frm = Open(epreuve == "16x25" ? "8x25" : epreuve);
+                string libelle = epreuve == "16x25" ? "8x25" : epreuve;
+                frmSaisies frm = Open(libelle);
                 Assert.Same(main, frm.MdiParent);
-                Assert.Equal(epreuve, frm.Controls.Find("lblEpreuve", false)[0].Text);
+                Assert.Equal(libelle, frm.Controls.Find("lblEpreuve", false)[0].Text);
                 List<Serie> series = FormMain.compet.series.Where(s => s.eprName == epreuve).ToList();
                 Assert.NotEmpty(series);
                 Assert.Equal(series.Sum(s => s.listPerformances.Count), grid.Rows.Count);
