@@ -97,7 +97,11 @@ FAURE;Alain;J-02;Juge fédéral 1
             Assert.Equal("8x25", Menus.Find(main, "Séries", "8x25").Text);
             Assert.Equal("Compétition : Open", main.MainMenuStrip.Parent.Controls.OfType<StatusStrip>().Single().Items[0].Text);
             Assert.False(string.IsNullOrEmpty(main.guidSoftware));
-            Assert.Equal(main.guidSoftware, new FormMain().guidSoftware ?? File.ReadAllText(Path.Combine(folder, "guid.txt")));
+            using (FormMain again = new FormMain())
+            {
+                again.Show();
+                Assert.Equal(main.guidSoftware, again.guidSoftware);
+            }
         }
 
         [Fact]
@@ -241,7 +245,7 @@ FAURE;Alain;J-02;Juge fédéral 1
             paul.isDisqualifiedStatique = true;
             frmPenaliteSelection.disqualifierComp(1, paul, false);
             Assert.True(paul.isDisqualifiedDyn);
-            Assert.False(paul.isDisqualifiedStatique && FormMain.compet.competiteurs.Single(c => c.Licence == "A-001").isDisqualifiedDyn);
+            Assert.False(FormMain.compet.competiteurs.Single(c => c.Licence == "A-001").isDisqualifiedDyn);
 
             using (new MessageBoxes())
                 Menus.Click(main, "Séries", "Dynamique");
