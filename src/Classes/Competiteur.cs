@@ -206,11 +206,10 @@ namespace GalreVel.Classes {
 
         /// <inheritdoc />
         public bool Equals(Competiteur other) {
-            // Both competitors need a non-null Club, since Club.Equals is called on this one's
-            // club.
+            // Clubs are compared through Club.Equals, and two competitors without a club are alike.
             return Nom == other.Nom && Prenom == other.Prenom && Sexe == other.Sexe &&
                    Licence == other.Licence && DateNaissance == other.DateNaissance &&
-                   Dyn == other.Dyn && Club.Equals(other.Club);
+                   Dyn == other.Dyn && Equals(Club, other.Club);
         }
 
         #endregion

@@ -363,7 +363,7 @@ namespace GalreVel.Classes
                         calculateSeries100m(list1.Where(c => !c.isDisqualified100m && c.temps100Ap.ToString("mm:ss") != "00:00").OrderByDescending(l => l.temps100Ap).ToList(), listF.Where(c => !c.isDisqualified100m && c.temps100Ap.ToString("mm:ss") != "00:00").OrderByDescending(l => l.temps100Ap).ToList(), listH.Where(c => !c.isDisqualified100m && c.temps100Ap.ToString("mm:ss") != "00:00").OrderByDescending(l => l.temps100Ap).ToList());
                     }
 
-                    isSerieCalculated = true;
+                    isSerieCalculated = isSerieCalculatedStatique = isSerieCalculatedDynamique = isSerieCalculatedDynamiqueBi = isSerieCalculatedDNF = isSerieCalculated16X25 = isSerieCalculated16X50 = isSerieCalculated100m = true;
 
                     System.Windows.Forms.MessageBox.Show("Calcul des séries effectué avec succès.");
                 }
@@ -386,23 +386,22 @@ namespace GalreVel.Classes
                     switch (type)
                     {
                         case "Statique":
-                            // Disqualified competitors are taken from list1, which stays empty
-                            // when heats are split by sex. In that mode no carry-over happens
-                            // here.
-                            DisqualifiedCompetitors = list1.Where(competitor => competitor.isDisqualifiedStatique).ToList();
+                            // Disqualified competitors are taken from every competitor, whether or
+                            // not heats are split by sex.
+                            DisqualifiedCompetitors = competiteurs.Where(competitor => competitor.isDisqualifiedStatique).ToList();
                             DisqualifiedCompetitorsManagement(DisqualifiedCompetitors, FormMain.compet.organisation.orgaStatique.ordreChrono);
 
                             calculateSeriesStatique(list1.Where(c => !c.isDisqualifiedStatique && c.tempsStatique.ToString("mm:ss") != "00:00").OrderBy(l => l.tempsStatique).ToList(), listF.Where(c => !c.isDisqualifiedStatique && c.tempsStatique.ToString("mm:ss") != "00:00").OrderBy(l => l.tempsStatique).ToList(), listH.Where(c => !c.isDisqualifiedStatique && c.tempsStatique.ToString("mm:ss") != "00:00").OrderBy(l => l.tempsStatique).ToList());
                             
                             isSerieCalculatedStatique = true;
-                            // The overall flag becomes true only once all seven disciplines have
-                            // been recalculated one by one.
+                            // The overall flag is true only once all seven disciplines have been
+                            // calculated, together or one by one.
                             isSerieCalculated = isSerieCalculatedStatique && isSerieCalculatedDynamique && isSerieCalculatedDynamiqueBi && isSerieCalculatedDNF && isSerieCalculated16X25 && isSerieCalculated16X50 && isSerieCalculated100m;
 
                             System.Windows.Forms.MessageBox.Show("Calcul des séries effectué avec succès.");
                             break;
                         case "Dynamique":
-                            DisqualifiedCompetitors = list1.Where(competitor => competitor.isDisqualifiedDyn).ToList();
+                            DisqualifiedCompetitors = competiteurs.Where(competitor => competitor.isDisqualifiedDyn).ToList();
                             DisqualifiedCompetitorsManagement(DisqualifiedCompetitors, FormMain.compet.organisation.orgaDyn.ordreChrono);
 
                             calculateSeriesDynamique(list1.Where(c => !c.isDisqualifiedDyn && c.tempsDyn != 0).OrderBy(l => l.tempsDyn).ToList(), listF.Where(c => !c.isDisqualifiedDyn && c.tempsDyn != 0).OrderBy(l => l.tempsDyn).ToList(), listH.Where(c => !c.isDisqualifiedDyn && c.tempsDyn != 0).OrderBy(l => l.tempsDyn).ToList());
@@ -413,7 +412,7 @@ namespace GalreVel.Classes
                             System.Windows.Forms.MessageBox.Show("Calcul des séries effectué avec succès.");
                             break;
                         case "Dynamique Bi":
-                            DisqualifiedCompetitors = list1.Where(competitor => competitor.isDisqualifiedDynBi).ToList();
+                            DisqualifiedCompetitors = competiteurs.Where(competitor => competitor.isDisqualifiedDynBi).ToList();
                             DisqualifiedCompetitorsManagement(DisqualifiedCompetitors, FormMain.compet.organisation.orgaDynBi.ordreChrono);
 
                             calculateSeriesDynamiqueBi(list1.Where(c => !c.isDisqualifiedDynBi && c.tempsDynBi != 0).OrderBy(l => l.tempsDynBi).ToList(), listF.Where(c => !c.isDisqualifiedDynBi && c.tempsDynBi != 0).OrderBy(l => l.tempsDynBi).ToList(), listH.Where(c => !c.isDisqualifiedDynBi && c.tempsDynBi != 0).OrderBy(l => l.tempsDynBi).ToList());
@@ -424,7 +423,7 @@ namespace GalreVel.Classes
                             System.Windows.Forms.MessageBox.Show("Calcul des séries effectué avec succès.");
                             break;
                         case "Dynamique sans palmes":
-                            DisqualifiedCompetitors = list1.Where(competitor => competitor.isDisqualifiedDNF).ToList();
+                            DisqualifiedCompetitors = competiteurs.Where(competitor => competitor.isDisqualifiedDNF).ToList();
                             DisqualifiedCompetitorsManagement(DisqualifiedCompetitors, FormMain.compet.organisation.orgaSansPalmes.ordreChrono);
 
                             calculateSeriesDNF(list1.Where(c => !c.isDisqualifiedDNF && c.tempsDNF != 0).OrderBy(l => l.tempsDNF).ToList(), listF.Where(c => !c.isDisqualifiedDNF && c.tempsDNF != 0).OrderBy(l => l.tempsDNF).ToList(), listH.Where(c => !c.isDisqualifiedDNF && c.tempsDNF != 0).OrderBy(l => l.tempsDNF).ToList());
@@ -435,7 +434,7 @@ namespace GalreVel.Classes
                             System.Windows.Forms.MessageBox.Show("Calcul des séries effectué avec succès.");
                             break;
                         case "16x25":
-                            DisqualifiedCompetitors = list1.Where(competitor => competitor.isDisqualified16x25).ToList();
+                            DisqualifiedCompetitors = competiteurs.Where(competitor => competitor.isDisqualified16x25).ToList();
                             DisqualifiedCompetitorsManagement(DisqualifiedCompetitors, FormMain.compet.organisation.orga16x25.ordreChrono);
 
                             ComputeSixteenXSeries(list1.Where(c => !c.isDisqualified16x25 && c.temps16x25.ToString("mm:ss") != "00:00").OrderByDescending(l => l.temps16x25).ToList(), listF.Where(c => !c.isDisqualified16x25 && c.temps16x25.ToString("mm:ss") != "00:00").OrderByDescending(l => l.temps16x25).ToList(), listH.Where(c => !c.isDisqualified16x25 && c.temps16x25.ToString("mm:ss") != "00:00").OrderByDescending(l => l.temps16x25).ToList(), FormMain.compet.organisation.orga16x25);
@@ -446,7 +445,7 @@ namespace GalreVel.Classes
                             System.Windows.Forms.MessageBox.Show("Calcul des séries effectué avec succès.");
                             break;
                         case "16x50":
-                            DisqualifiedCompetitors = list1.Where(competitor => competitor.isDisqualified16x50).ToList();
+                            DisqualifiedCompetitors = competiteurs.Where(competitor => competitor.isDisqualified16x50).ToList();
                             DisqualifiedCompetitorsManagement(DisqualifiedCompetitors, FormMain.compet.organisation.orga16x50.ordreChrono);
 
                             ComputeSixteenXSeries(list1.Where(c => !c.isDisqualified16x50 && c.temps16x50.ToString("mm:ss") != "00:00").OrderByDescending(l => l.temps16x50).ToList(), listF.Where(c => !c.isDisqualified16x50 && c.temps16x50.ToString("mm:ss") != "00:00").OrderByDescending(l => l.temps16x50).ToList(), listH.Where(c => !c.isDisqualified16x50 && c.temps16x50.ToString("mm:ss") != "00:00").OrderByDescending(l => l.temps16x50).ToList(), FormMain.compet.organisation.orga16x50);
@@ -459,7 +458,7 @@ namespace GalreVel.Classes
                         case "100m Apnée":
                             if (FormMain.compet.organisation.orga100m.longueurBassin == "50")
                             {
-                                DisqualifiedCompetitors = list1.Where(competitor => competitor.isDisqualified100m).ToList();
+                                DisqualifiedCompetitors = competiteurs.Where(competitor => competitor.isDisqualified100m).ToList();
                                 DisqualifiedCompetitorsManagement(DisqualifiedCompetitors, FormMain.compet.organisation.orga100m.ordreChrono);
 
                                 calculateSeries100m(list1.Where(c => !c.isDisqualified100m && c.temps100Ap.ToString("mm:ss") != "00:00").OrderByDescending(l => l.temps100Ap).ToList(), listF.Where(c => !c.isDisqualified100m && c.temps100Ap.ToString("mm:ss") != "00:00").OrderByDescending(l => l.temps100Ap).ToList(), listH.Where(c => !c.isDisqualified100m && c.temps100Ap.ToString("mm:ss") != "00:00").OrderByDescending(l => l.temps100Ap).ToList());
@@ -504,8 +503,8 @@ namespace GalreVel.Classes
 
         /// <summary>
         /// An empty type recurses once per discipline name. For one discipline, anyone holding a
-        /// penalty in that discipline's heats is disqualified again. The order passed to
-        /// disqualifierComp is always the Statique one, whatever type is.
+        /// penalty in that discipline's heats is disqualified again, from that discipline's place in
+        /// the schedule.
         /// </summary>
         private void resetDisqualif(String type)
         {
@@ -534,7 +533,7 @@ namespace GalreVel.Classes
                         {
                             if (p.penalite != "" || p.listPenalite.Count > 0)
                             {
-                                frmPenaliteSelection.disqualifierComp(FormMain.compet.organisation.orgaStatique.ordreChrono, _c, false);
+                                frmPenaliteSelection.disqualifierComp(GetTrialsOrder()[type], _c, false);
                             }
                         }
                     }
@@ -809,12 +808,11 @@ namespace GalreVel.Classes
                 case "100m Apnée":
                     // This takes the last nbResteSerie entries of the lane order and uses them for
                     // the final, partial heat. With "4,1,3,2" and 3 swimmers left, the lanes are
-                    // 1, 3 and 2. If strNumPerso is still empty here, for example with more than
-                    // 10 lanes, int.Parse throws.
-                    String[] listLignesStr = strNumPerso.Split(',');
-                    for (int k = listLignesStr.Length - nbResteSerie; k < listLignesStr.Length; k++)
+                    // 1, 3 and 2. Without a valid lane order, for example with more than 10 lanes,
+                    // the lanes are 1, 2, 3 in sequence.
+                    for (int k = nbLignes - nbResteSerie; k < nbLignes; k++)
                     {
-                        listLignesBdb.Add(int.Parse(listLignesStr[k]));
+                        listLignesBdb.Add(validPerso ? listLignes[k] : listLignesBdb.Count + 1);
                     }
                     break;
                 case "Statique":
@@ -879,17 +877,15 @@ namespace GalreVel.Classes
 
                 // In the last, partial heat, when swimming from the pool edge is set, swimmers are
                 // moved to the lanes in listLignesBdb. The 16x and 100m disciplines are excluded
-                // here because the next branch handles them. Statique leaves listLignesBdb empty,
-                // so this branch would index out of range if it were reached for Statique with
-                // bordDuBassin set.
-                if ((serie - baseSerie == nombreSeries) & (bordBassin) && (nbResteSerie < nbLignes) && (eprName != "16x25" && eprName != "16x50" && eprName != "100m Apnée"))
+                // here because the next branch handles them. Statique, which leaves listLignesBdb
+                // empty, keeps its lanes.
+                if ((serie - baseSerie == nombreSeries) & (bordBassin) && (nbResteSerie < nbLignes) && (eprName != "16x25" && eprName != "16x50" && eprName != "100m Apnée" && eprName != "Statique"))
                 {
                     if (validPerso)
                     {
                         // validPerso is always true here for the non-16x disciplines, since the
-                        // default branch above sets it. The lane is looked up through listLignes a
-                        // second time.
-                        p.ligne = listLignes[listLignesBdb[ligne-1]-1];
+                        // default branch above sets it. listLignesBdb already holds the lanes.
+                        p.ligne = listLignesBdb[ligne-1];
                     }
                     else
                     {

@@ -63,8 +63,10 @@ namespace GalreVel.Classes
             Font fontF = new Font(Font.FontFamily.HELVETICA, 10, Font.NORMAL, BaseColor.BLACK);
 
             // The federation logo is read from the Resources folder beside the executable on every
-            // page; if the file is missing, the exception stops page output.
-            Image BRADELORLogo = Image.GetInstance(File.OpenRead(Application.StartupPath + "\\Resources\\logo_bradelor.jpg"));
+            // page, and its file closed; if the file is missing, the exception stops page output.
+            Image BRADELORLogo;
+            using (FileStream logoFile = File.OpenRead(Application.StartupPath + "\\Resources\\logo_bradelor.jpg"))
+                BRADELORLogo = Image.GetInstance(logoFile);
             Image OrganisateurLogo = null;
             try
             {

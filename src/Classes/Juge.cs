@@ -71,9 +71,9 @@ namespace GalreVel.Classes
 
         public bool Equals(Juge other)
         {
-            // Club is compared through Club.Equals, so a judge with a null Club throws; Id and
+            // Club is compared through Club.Equals, and two judges without a club are alike; Id and
             // role are ignored.
-            return this.Nom == other.Nom && this.Prenom == other.Prenom && this.Sexe == other.Sexe && this.Licence == other.Licence && this.Club.Equals(other.Club);
+            return this.Nom == other.Nom && this.Prenom == other.Prenom && this.Sexe == other.Sexe && this.Licence == other.Licence && Equals(this.Club, other.Club);
         }
 
         public int CompareTo(Juge other)

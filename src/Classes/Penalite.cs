@@ -5,7 +5,7 @@ namespace GalreVel.Classes
     /// <summary>
     /// A named penalty with a numeric value and a type label, saved with protobuf-net.
     /// </summary>
-    [ProtoContract(Name = "Penalite")]
+    [ProtoContract(Name = "Penalite", SkipConstructor = true)]
     public class Penalite
     {
         [ProtoMember(1, IsRequired = false, Name = "name", DataFormat = DataFormat.Default)]

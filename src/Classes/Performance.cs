@@ -135,6 +135,7 @@ namespace GalreVel.Classes
             perf.dynBi = this.dynBi;
             perf.fauxDepart = this.fauxDepart;
             perf.isActive = this.isActive;
+            perf.isRecord = this.isRecord;
             perf.ligne = this.ligne;
 
             perf.listPenalite = new SortedList<string, float>();
@@ -258,14 +259,14 @@ namespace GalreVel.Classes
 
         /// <summary>
         /// Date and competition name come from FormMain.compet, and the score is the performance's
-        /// points as text.
+        /// points as text. A man's record is marked "M", as in the records file.
         /// </summary>
         public Record(Performance p, OrganisationMode orga, string epreuve)
         {
             this.Epreuve = epreuve;
             this.Nageur = p.comp.Nom + " " + p.comp.Prenom;
             this.License = p.comp.Licence;
-            this.Sexe = p.comp.Sexe;
+            this.Sexe = p.comp.Sexe == "F" ? "F" : "M";
             this.Date = FormMain.compet.date;
             this.Lieu = orga.lieu;
             this.Competition = FormMain.compet.name;
@@ -428,8 +429,8 @@ namespace GalreVel.Classes
             // The new record takes its place from the static settings.
             var recordOrga = FormMain.compet.organisation.orgaStatique;
             var recordLabel = _16x ? eprName.ToUpper() : record_label;
-            // Label examples are "Dynamique (mono)", and for 16x, "16X (16x25)".
-            var valueToAdd = new Record(p, recordOrga, $"{recordLabel}{(dynMono ? " (mono)" : "")}{(_16x ? GetTrialNameForSixteenX(record_label) : string.Empty)}");
+            // Label examples are "Dynamique (mono)", "Dynamique (bi)", and for 16x, "16X (16x25)".
+            var valueToAdd = new Record(p, recordOrga, $"{recordLabel}{(dynMono ? " (mono)" : "")}{(dynBi ? " (bi)" : "")}{(_16x ? GetTrialNameForSixteenX(record_label) : string.Empty)}");
             FormMain.records.Add(valueToAdd);
         }
 

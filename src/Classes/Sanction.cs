@@ -5,19 +5,19 @@ namespace GalreVel.Classes
     /// <summary>
     /// A sanction with an optional penalty, saved with protobuf-net.
     /// </summary>
-    [ProtoContract(Name = "Sanction")]
+    [ProtoContract(Name = "Sanction", SkipConstructor = true)]
     public class Sanction
     {
         [ProtoMember(1, IsRequired = false, Name = "observation", DataFormat = DataFormat.Default)]
         public string observation { get; set; }
 
-        [ProtoMember(1, IsRequired = false, Name = "designation", DataFormat = DataFormat.Default)]
+        [ProtoMember(2, IsRequired = false, Name = "designation", DataFormat = DataFormat.Default)]
         public int designation { get; set; }
 
-        [ProtoMember(1, IsRequired = false, Name = "sanction", DataFormat = DataFormat.Default)]
+        [ProtoMember(3, IsRequired = false, Name = "sanction", DataFormat = DataFormat.Default)]
         public string sanction { get; set; }
 
-        [ProtoMember(1, IsRequired = false, Name = "penalite", DataFormat = DataFormat.Default)]
+        [ProtoMember(4, IsRequired = false, Name = "penalite", DataFormat = DataFormat.Default)]
         public Penalite penalite { get; set; }
 
         /// <summary>

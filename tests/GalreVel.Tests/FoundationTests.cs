@@ -161,6 +161,7 @@ FAURE;Alain;J-02;Juge fédéral 1
             using (new MessageBoxes())
             {
                 Menus.Click(main, "Séries", "Calculer toutes les séries");
+                FormMain.compet.series[0].listPerformances[0].observation = new Observation("Syncope", "Disqualification", new Sanction("Syncope", 2, "DQ", new Penalite("Syncope", 5, "s")));
                 main.displayMessageBox = false;
                 main.menuSauvegarder_Click(null, null);
             }
@@ -183,6 +184,8 @@ FAURE;Alain;J-02;Juge fédéral 1
             Assert.Equal(saved.categories, opened.categories);
             Assert.Equal(saved.series.Select(s => s.eprName + s.numSerie + s.heureDepartSerie + string.Join(",", s.listPerformances.Select(p => p.ligne + p.comp.Nom))),
                          opened.series.Select(s => s.eprName + s.numSerie + s.heureDepartSerie + string.Join(",", s.listPerformances.Select(p => p.ligne + p.comp.Nom))));
+            Sanction sanction = opened.series[0].listPerformances[0].observation.sanction;
+            Assert.Equal("Syncope 2 DQ Syncope 5 s", string.Join(" ", sanction.observation, sanction.designation, sanction.sanction, sanction.penalite.name, sanction.penalite.value, sanction.penalite.type));
             Assert.Equal("09:00", opened.organisation.orgaStatique.passageSerie);
             Assert.True(opened.organisation.orgaDyn.isTrialActivated);
             Assert.True(opened.isSerieCalculated);
@@ -260,6 +263,55 @@ FAURE;Alain;J-02;Juge fédéral 1
             FormMain.compet.organisation.orgaDyn.ordreChrono = 3;
             frmPenaliteSelection.disqualifierComp(2, paul, false);
             Assert.True(paul.isDisqualifiedDyn);
+        }
+
+        [Fact]
+        public void PartialLastHeatsTakeTheEdgeLanesOrTheLaneOrder()
+        {
+            StartCompetition();
+            Organisation orga = FormMain.compet.organisation;
+            orga.bordDuBassin = true;
+            orga.orga16x25.date = "12/12/2026";
+            orga.orga16x25.passageSerie = "16:00";
+            orga.orga16x25.nbLignes = 11;
+            using (new MessageBoxes())
+                Menus.Click(main, "Séries", "Calculer toutes les séries");
+
+            // Seven athletes on four lanes: Statique keeps its lanes, the last Dynamique heat swims
+            // from the edge; 16x on more lanes than its built-in orders numbers them in sequence.
+            Assert.Equal("1:1=A-005,2=A-003,3=A-006,4=X-100 | 2:1=A-001,2=A-002,3=A-004", Heats("Statique"));
+            Assert.Equal("1:1=A-006,4=A-005,2=A-003,3=A-004 | 2:1=A-001,4=A-002,2=X-100", Heats("Dynamique"));
+            Assert.Equal("1:1=A-001,2=A-002", Heats("16x25"));
+        }
+
+        [Fact]
+        public void RecalculatingADisciplineAsksFirstAndCarriesItsDisqualificationsAgain()
+        {
+            StartCompetition(serieHommeFemme: true);
+            FormMain.compet.organisation.orgaSansPalmes.ordreChrono = 3;
+            Competiteur paul = FormMain.compet.competiteurs.Single(c => c.Licence == "A-002");
+            paul.tempsStatique = DateTime.MinValue;
+            using (new MessageBoxes())
+                Menus.Click(main, "Séries", "Calculer toutes les séries");
+            FormMain.compet.series.Where(s => s.eprName == "Dynamique").SelectMany(s => s.listPerformances).Single(p => p.comp == paul).penalite = "DQ";
+            paul.isDisqualifiedDyn = true;
+
+            // Statique, scheduled first, carries each discipline's disqualifications from that
+            // discipline's place.
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                Menus.Click(main, "Séries", "Statique");
+                Assert.Contains("Les séries Statique sont déjà calculées", boxes.Texts[0]);
+            }
+            Assert.True(paul.isDisqualifiedDyn);
+            Assert.True(paul.isDisqualifiedDNF);
+            Assert.True(FormMain.compet.isSerieCalculated);
+
+            // Heats split by sex: Dynamique carries its own disqualifications on.
+            paul.isDisqualifiedDNF = false;
+            using (new MessageBoxes())
+                Menus.Click(main, "Séries", "Dynamique");
+            Assert.True(paul.isDisqualifiedDNF);
         }
 
         [Fact]

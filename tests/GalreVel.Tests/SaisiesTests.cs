@@ -257,6 +257,7 @@ namespace GalreVel.Tests
             WriteFile("records.xml", @"<records>
   <Record><Epreuve>Statique</Epreuve><Nageur>X</Nageur><License>R-1</License><Sexe>F</Sexe><Date>01/06/2024</Date><Lieu>Paris</Lieu><Competition>Open</Competition><Temps>4:00:000</Temps><Score>96</Score></Record>
   <Record><Epreuve>Dynamique (mono)</Epreuve><Nageur>Y</Nageur><License>R-2</License><Sexe>M</Sexe><Date>01/06/2024</Date><Lieu>Lyon</Lieu><Competition>Open</Competition><Temps>0:00:000</Temps><Score>200</Score></Record>
+  <Record><Epreuve>Dynamique (bi)</Epreuve><Nageur>Z</Nageur><License>R-3</License><Sexe>M</Sexe><Date>01/06/2024</Date><Lieu>Lyon</Lieu><Competition>Open</Competition><Temps>0:00:000</Temps><Score>100</Score></Record>
 </records>");
             StartWithHeats();
             Open("Statique");
@@ -283,6 +284,16 @@ namespace GalreVel.Tests
                 Assert.Single(boxes.Texts);
             }
             Assert.False(Perf("Dynamique", "A-002").isRecord);
+
+            // Paul's new bi-fin record stays a man's bi-fin record, so a better one is offered again.
+            Open("Dynamique Bi");
+            using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes))
+            {
+                Edit(Row("A-002"), 6, "3");
+                Edit(Row("A-002"), 6, "4");
+                Assert.Equal(2, boxes.Texts.Count);
+            }
+            Assert.Equal("200", FormMain.records.Single(r => r.Epreuve == "Dynamique (bi)").Score);
         }
     }
 }
