@@ -127,55 +127,55 @@ namespace GalreVel.Services
             if (FormMain.compet.organisation.orgaStatique.isTrialActivated)
             {
                 cell = new PdfPCell(new Phrase("min : sec", Fonts._texteRiseFont));
-                cell.VerticalAlignment = Element.ALIGN_CENTER;
+                cell.VerticalAlignment = Element.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = Element.ALIGN_CENTER;
                 table.AddCell(cell);
             }
             if (FormMain.compet.organisation.orgaDyn.isTrialActivated)
             {
                 cell = new PdfPCell(new Phrase("m", Fonts._texteRiseFont));
-                cell.VerticalAlignment = Element.ALIGN_CENTER;
+                cell.VerticalAlignment = Element.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = Element.ALIGN_CENTER;
                 table.AddCell(cell);
             }
             if (FormMain.compet.organisation.orgaDynBi.isTrialActivated)
             {
                 cell = new PdfPCell(new Phrase("m", Fonts._texteRiseFont));
-                cell.VerticalAlignment = Element.ALIGN_CENTER;
+                cell.VerticalAlignment = Element.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = Element.ALIGN_CENTER;
                 table.AddCell(cell);
             }
             if (FormMain.compet.organisation.orgaSansPalmes.isTrialActivated)
             {
                 cell = new PdfPCell(new Phrase("m", Fonts._texteRiseFont));
-                cell.VerticalAlignment = Element.ALIGN_CENTER;
+                cell.VerticalAlignment = Element.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = Element.ALIGN_CENTER;
                 table.AddCell(cell);
             }
             if (FormMain.compet.organisation.orga16x25.isTrialActivated)
             {
                 cell = new PdfPCell(new Phrase("min : sec", Fonts._texteRiseFont));
-                cell.VerticalAlignment = Element.ALIGN_CENTER;
+                cell.VerticalAlignment = Element.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = Element.ALIGN_CENTER;
                 table.AddCell(cell);
             }
             if (FormMain.compet.organisation.orga16x50.isTrialActivated)
             {
                 cell = new PdfPCell(new Phrase("min : sec", Fonts._texteRiseFont));
-                cell.VerticalAlignment = Element.ALIGN_CENTER;
+                cell.VerticalAlignment = Element.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = Element.ALIGN_CENTER;
                 table.AddCell(cell);
             }
             if (FormMain.compet.organisation.orga100m.isTrialActivated)
             {
                 cell = new PdfPCell(new Phrase("min : sec", Fonts._texteRiseFont));
-                cell.VerticalAlignment = Element.ALIGN_CENTER;
+                cell.VerticalAlignment = Element.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = Element.ALIGN_CENTER;
                 table.AddCell(cell);
             }
             // Empty cell under the signature heading keeps the row at its full column count.
             cell = new PdfPCell(new Phrase("", Fonts._texteRiseFont));
-            cell.VerticalAlignment = Element.ALIGN_CENTER;
+            cell.VerticalAlignment = Element.ALIGN_MIDDLE;
             cell.HorizontalAlignment = Element.ALIGN_CENTER;
             table.AddCell(cell);
         }
