@@ -16,45 +16,54 @@ namespace GalreVel.Services
         public void generate(List<string> _eprNames)
         {
             initFile();
-            List<Performance> _performances = new List<Performance>();
-            foreach (string eprName in _eprNames)
+            try
             {
-                // Categories are taken youngest first by minimum age; Distinct keeps a category
-                // listed twice from being exported twice.
-                foreach (Categorie _cat in FormMain.compet.categories.Distinct().OrderBy(c => c.AgeMin))
+                List<Performance> _performances = new List<Performance>();
+                foreach (string eprName in _eprNames)
                 {
-                    _performances.Clear();
-                    foreach (Serie _serieleManche in FormMain.compet.series.Where(s => s.eprName == eprName))
+                    // Categories are taken youngest first by minimum age; Distinct keeps a category
+                    // listed twice from being exported twice.
+                    foreach (Categorie _cat in FormMain.compet.categories.Distinct().OrderBy(c => c.AgeMin))
                     {
-                        // Each event/category block lists women first, then men; a group with no
-                        // entries writes no rows.
-                        foreach (Performance _perf in _serieleManche.listPerformances.Where(pp => pp.comp.Sexe == "F" && pp.comp.getCategorie(-1, false) == _cat.Name))
+                        _performances.Clear();
+                        foreach (Serie _serieleManche in FormMain.compet.series.Where(s => s.eprName == eprName))
                         {
-                            _performances.Add(_perf);
+                            // Each event/category block lists women first, then men; a group with no
+                            // entries writes no rows.
+                            foreach (Performance _perf in _serieleManche.listPerformances.Where(pp => pp.comp.Sexe == "F" && pp.comp.getCategorie(-1, false) == _cat.Name))
+                            {
+                                _performances.Add(_perf);
+                            }
                         }
-                    }
-                    // Only the women's call passes true, which sets the "Women" label in the
-                    // gender column.
-                    if (_performances.Count() > 0)
-                    {
-                        addResultats(eprName, _cat, _performances, true);
-                    }
+                        // Only the women's call passes true, which sets the "Women" label in the
+                        // gender column.
+                        if (_performances.Count() > 0)
+                        {
+                            addResultats(eprName, _cat, _performances, true);
+                        }
 
-                    _performances.Clear();
-                    foreach (Serie _serieleManche in FormMain.compet.series.Where(s => s.eprName == eprName))
-                    {
-                        foreach (Performance p in _serieleManche.listPerformances.Where(pp => pp.comp.Sexe == "H" && pp.comp.getCategorie(-1, false) == _cat.Name))
+                        _performances.Clear();
+                        foreach (Serie _serieleManche in FormMain.compet.series.Where(s => s.eprName == eprName))
                         {
-                            _performances.Add(p);
+                            foreach (Performance p in _serieleManche.listPerformances.Where(pp => pp.comp.Sexe == "H" && pp.comp.getCategorie(-1, false) == _cat.Name))
+                            {
+                                _performances.Add(p);
+                            }
                         }
-                    }
-                    if (_performances.Count() > 0)
-                    {
-                        addResultats(eprName, _cat, _performances);
+                        if (_performances.Count() > 0)
+                        {
+                            addResultats(eprName, _cat, _performances);
+                        }
                     }
                 }
+                closeFile();
             }
-            closeFile();
+            finally
+            {
+                // Also closes the file when an entry fails, so it is not left open and locked;
+                // after closeFile this does nothing.
+                _file.Dispose();
+            }
         }
 
         private void initFile()
