@@ -16,6 +16,7 @@ namespace GalreVel.Services
     {
         protected float tableWidthPortrait = 500;
         protected float tableWidthPaysage = 760;
+        FileStream st;
 
         public void print(string eprName, string filename, string eprTitle ="")
         {
@@ -29,6 +30,12 @@ namespace GalreVel.Services
             catch
             {
                 MessageBox.Show("Une erreur s'est produite pendant la génération ! Merci de vérifier que le fichier n'est pas ouvert sur votre système.");
+            }
+            finally
+            {
+                // Also releases the file when the content or its closing fails; after a good close
+                // this does nothing.
+                st?.Close();
             }
         }
 
@@ -49,6 +56,12 @@ namespace GalreVel.Services
             {
                 MessageBox.Show("Une erreur s'est produite pendant la génération ! Merci de vérifier que le fichier n'est pas ouvert sur votre système.");
             }
+            finally
+            {
+                // Also releases the file when the content or its closing fails; after a good close
+                // this does nothing.
+                st?.Close();
+            }
         }
 
         protected Document initDoc(string filename)
@@ -62,7 +75,7 @@ namespace GalreVel.Services
             {
                 // FileMode.Create overwrites an existing report, and FileShare.None makes the open
                 // fail while another program holds the file. The user message refers to that case.
-                FileStream st = new FileStream(Path.Combine(Tools.repFiles, Tools.repCompet, filename + ".pdf"), FileMode.Create, FileAccess.Write, FileShare.None);
+                st = new FileStream(Path.Combine(Tools.repFiles, Tools.repCompet, filename + ".pdf"), FileMode.Create, FileAccess.Write, FileShare.None);
                 PdfWriter writer = PdfWriter.GetInstance(doc, st);
                 writer.PageEvent = new ITextEvents();
                 doc.Open();
