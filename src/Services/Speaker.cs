@@ -47,7 +47,7 @@ namespace GalreVel.Services
 
             bool isDyn = (typeSerie.ToLower().IndexOf("dynamique") > -1);
             // One spacer paragraph instance is reused before every heat block.
-            Paragraph saut = new Paragraph(getSautLigne(1) ?? "", Fonts._texteRiseFont);
+            Paragraph saut = new Paragraph(getSautLigne(1).ToString(), Fonts._texteRiseFont);
             foreach (KeyValuePair<float, Serie> kpSerie in pair.Value)
             {
                 FormMain.log.Debug("Speaker - printSpeaker : Starting new line for serie " + kpSerie.Value.numSerie.ToString());

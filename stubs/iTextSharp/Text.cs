@@ -51,7 +51,6 @@ namespace iTextSharp.text
         public Chunk(string content, Font font) { chunk = new L.Chunk(content, font.font); }
 
         public override string ToString() => chunk.Content;
-        public static implicit operator string(Chunk chunk) => chunk?.ToString();
     }
 
     public class Phrase
