@@ -542,26 +542,11 @@ namespace GalreVel
 
         /// <summary>
         /// Called when the name, the organiser or the e-mail box loses focus. The competition
-        /// folder is tied to the name, so the old folder is removed and rebuilt under the current
-        /// name.
+        /// folder is tied to the name, so once the e-mail is accepted the old folder is renamed,
+        /// with everything in it, to the current name.
         /// </summary>
         private void UpdateOrganisationInformation()
         {
-            try
-            {
-                //Supprime tous les traces ED précédent
-                if (Tools.repCompet != "" && Directory.Exists(Tools.repFiles + "\\" + Tools.repCompet))
-                {
-                    // Deletes the folder recursively with everything in it. Errors, such as a file
-                    // still open, are ignored, and the rest of the method still runs.
-                    Directory.Delete(Tools.repFiles + "\\" + Tools.repCompet, true);
-                }
-            }
-            catch
-            {
-
-            }
-
             FormMain.compet.name = lblTitreCompetition.Text;
             FormMain.compet.OrganizerName = organizerNameTxtBox.Text;
 
@@ -576,6 +561,21 @@ namespace GalreVel
             }
             else
                 FormMain.compet.OrganizerMail = organizerMailTxtBox.Text;
+
+            try
+            {
+                //Renomme le dossier de la compétition sous le nouveau nom
+                if (Tools.repCompet != "" && Directory.Exists(Tools.repFiles + "\\" + Tools.repCompet) && !Directory.Exists(Tools.repFiles + "\\" + FormMain.compet.name + "_CNApnee"))
+                {
+                    // Moves the folder with everything in it. Errors, such as a file still open,
+                    // are ignored: the old folder stays, and the rest of the method still runs.
+                    Directory.Move(Tools.repFiles + "\\" + Tools.repCompet, Tools.repFiles + "\\" + FormMain.compet.name + "_CNApnee");
+                }
+            }
+            catch
+            {
+
+            }
 
             try
             {

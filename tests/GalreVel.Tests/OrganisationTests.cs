@@ -109,6 +109,7 @@ namespace GalreVel.Tests
                 Leave(org.organizerMailTxtBox);
                 Assert.Contains("Adresse mail invalide", boxes.Texts.Single());
                 Assert.Equal("orga@apnee-paris.fr", org.organizerMailTxtBox.Text);
+                Assert.True(File.Exists(Path.Combine(folder, "Open Paris_CNApnee", "Open Paris_CNApnee.cnapnee")));
 
                 Assert.Equal(new object[] { "Open Paris", "Club Apnée Paris", "orga@apnee-paris.fr", true },
                     new object[] { FormMain.compet.name, FormMain.compet.OrganizerName, FormMain.compet.OrganizerMail, orga.samePlace });
