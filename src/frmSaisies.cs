@@ -143,13 +143,13 @@ namespace GalreVel
                         // multiplied by 10.
                         string value = dataGridView16x50.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
                         string[] timings = value.Split(':');
-                        if (timings.Length == 3 && IntegerHelper.CheckIntegers(timings))
+                        if (timings.Length == 3 && IntegerHelper.CheckIntegers(timings) && int.Parse(timings[0]) < 60 && int.Parse(timings[1]) < 60 && int.Parse(timings[2]) < 100)
                         {
                             DateTime now = DateTime.Now;
                             tag = dataGridView16x50.Rows[e.RowIndex].Tag.ToString().Split('_');
                             // The date is today and the hour is 0, so only minutes 0–59, seconds
-                            // 0–59 and hundredths 0–99 are accepted. Any other value makes the
-                            // DateTime constructor throw ArgumentOutOfRangeException.
+                            // 0–59 and hundredths 0–99 are accepted. A larger value gets the format
+                            // message below, as the DateTime constructor would throw.
                             DateTime start = new DateTime(now.Year, now.Month, now.Day, 0, int.Parse(timings[0]), int.Parse(timings[1]), int.Parse(timings[2]) * 10);
                             // This lookup uses the same keys as the one above, so it writes to the
                             // same performance as perf.
@@ -274,7 +274,7 @@ namespace GalreVel
                     {
                         string value = dataGridView100mApnee.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
                         string[] timings = value.Split(':');
-                        if (timings.Length == 3 && IntegerHelper.CheckIntegers(timings))
+                        if (timings.Length == 3 && IntegerHelper.CheckIntegers(timings) && int.Parse(timings[0]) < 60 && int.Parse(timings[1]) < 60 && int.Parse(timings[2]) < 100)
                         {
                             DateTime now = DateTime.Now;
                             tag = dataGridView100mApnee.Rows[e.RowIndex].Tag.ToString().Split('_');
@@ -381,7 +381,7 @@ namespace GalreVel
                     {
                         string value = cell.Value != null ? cell.Value.ToString() : "";
                         string[] timings = value.Split(':');
-                        if (timings.Length == 3 && IntegerHelper.CheckIntegers(timings))
+                        if (timings.Length == 3 && IntegerHelper.CheckIntegers(timings) && int.Parse(timings[0]) < 60 && int.Parse(timings[1]) < 60 && int.Parse(timings[2]) < 100)
                         {
                             DateTime now = DateTime.Now;
                             DateTime temps = new DateTime(now.Year, now.Month, now.Day, 0, int.Parse(timings[0]), int.Parse(timings[1]), int.Parse(timings[2]) * 10);
@@ -537,7 +537,7 @@ namespace GalreVel
                     {
                         string value = cell.Value != null ? cell.Value.ToString() : "";
                         string[] timings = value.Split(':');
-                        if (timings.Length == 3 && IntegerHelper.CheckIntegers(timings))
+                        if (timings.Length == 3 && IntegerHelper.CheckIntegers(timings) && int.Parse(timings[0]) < 60 && int.Parse(timings[1]) < 60 && int.Parse(timings[2]) < 100)
                         {
                             DateTime now = DateTime.Now;
                             perf.tpsFinale = new DateTime(now.Year, now.Month, now.Day, 0, int.Parse(timings[0]), int.Parse(timings[1]), int.Parse(timings[2]) * 10);
