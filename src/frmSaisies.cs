@@ -141,7 +141,7 @@ namespace GalreVel
                         // A time is entered as "mm:ss:cc". For example, "01:23:45" becomes 1 min,
                         // 23 s and 450 ms, because the third field is in hundredths and is
                         // multiplied by 10.
-                        string value = dataGridView16x50.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                        string value = Convert.ToString(dataGridView16x50.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
                         string[] timings = value.Split(':');
                         if (timings.Length == 3 && IntegerHelper.CheckIntegers(timings) && int.Parse(timings[0]) < 60 && int.Parse(timings[1]) < 60 && int.Parse(timings[2]) < 100)
                         {
@@ -272,7 +272,7 @@ namespace GalreVel
                 // Case temps résultat
                 case 6:
                     {
-                        string value = dataGridView100mApnee.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                        string value = Convert.ToString(dataGridView100mApnee.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
                         string[] timings = value.Split(':');
                         if (timings.Length == 3 && IntegerHelper.CheckIntegers(timings) && int.Parse(timings[0]) < 60 && int.Parse(timings[1]) < 60 && int.Parse(timings[2]) < 100)
                         {

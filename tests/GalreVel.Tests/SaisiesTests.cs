@@ -250,12 +250,13 @@ namespace GalreVel.Tests
                 Edit(paul, 7, "Pénalité");
             Assert.Equal(new[] { "+5 s", "04:35:00" }, Cells(paul, 11, 12));
 
-            // A time of 60 seconds or more gets the format message.
+            // A cleared time, or one of 60 seconds or more, gets the format message.
             Open("16x50");
             using (MessageBoxes boxes = new MessageBoxes(DialogResult.OK))
             {
+                Edit(Row("A-001"), 6, null);
                 Edit(Row("A-001"), 6, "04:75:00");
-                Assert.Equal(1, boxes.Texts.Count(t => t.Contains("Merci de vérifier le format de votre saisie")));
+                Assert.Equal(2, boxes.Texts.Count(t => t.Contains("Merci de vérifier le format de votre saisie")));
             }
         }
 
