@@ -956,6 +956,7 @@ namespace GalreVel
                 removeObservation(_perf);
                 reactivePerf(_perf, type);
             }
+            frm.Dispose();
 
             // On met à jour le commentaire de la performance
             updatePerfCommentaire(_perf);
