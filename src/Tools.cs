@@ -25,9 +25,12 @@ namespace GalreVel
         public static string repCompet = "";
 
         /// <summary>
-        /// The results server's SFTP host and web address, from the program's settings.
+        /// The results server's SFTP host and login, and its web address, from the program's
+        /// settings.
         /// </summary>
         public static string ftpUrlSite = ConfigurationManager.AppSettings["ftpUrlSite"];
+        public static string ftpLogin = ConfigurationManager.AppSettings["ftpLogin"];
+        public static string ftpPassword = ConfigurationManager.AppSettings["ftpPassword"];
         public static string urlSite = ConfigurationManager.AppSettings["urlSite"];
 
         /// <summary>

@@ -137,9 +137,9 @@ namespace GalreVel
             // Envoi du fichier XML vers le serveur
             try
             {
-                ConnectionInfo ConnNfo = new ConnectionInfo(Tools.ftpUrlSite, 22444, "competitions.example", new AuthenticationMethod[]{
+                ConnectionInfo ConnNfo = new ConnectionInfo(Tools.ftpUrlSite, 22444, Tools.ftpLogin, new AuthenticationMethod[]{
                     // Pasword based Authentication
-                    new PasswordAuthenticationMethod("competitions.example", "SFTP_PASSWORD_PLACEHOLDER")
+                    new PasswordAuthenticationMethod(Tools.ftpLogin, Tools.ftpPassword)
                 }
                 );
 

@@ -25,6 +25,10 @@ namespace GalreVel.Tests
             serverFolder = Path.Combine(folder, "server");
             Tools.ftpUrlSite = "127.0.0.1";
             Tools.urlSite = "http://127.0.0.1:8088/";
+            // The login is the one of the program's settings, as at a start.
+            var settings = XDocument.Load(typeof(Tools).Assembly.Location + ".config").Descendants("add").ToDictionary(a => (string)a.Attribute("key"), a => (string)a.Attribute("value"));
+            Tools.ftpLogin = settings["ftpLogin"];
+            Tools.ftpPassword = settings["ftpPassword"];
         }
 
         private void StartServer()
