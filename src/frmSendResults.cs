@@ -97,8 +97,8 @@ namespace GalreVel
             if (Tools.CheckForInternetConnection() == false)
             {
                 MessageBox.Show("Une connexion internet est nécessaire pour envoyer les résultats à la DORLEZO, merci de vérifier votre connexion internet avant de réessayer !");
-                btnAccept.Enabled = false;
-                btnCancel.Enabled = false;
+                btnAccept.Enabled = true;
+                btnCancel.Enabled = true;
                 return;
             }
 
@@ -124,8 +124,8 @@ namespace GalreVel
                 MessageBox.Show("Une erreur s'est produite pendant la génération du fichier XML, merci de réessayer !");
                 progressBar.Value = progressBar.Maximum;
                 lblStatus.Text = "Erreur de génération du fichier XML";
-                btnAccept.Enabled = false;
-                btnCancel.Enabled = false;
+                btnAccept.Enabled = true;
+                btnCancel.Enabled = true;
                 return;
             }
 
@@ -200,8 +200,8 @@ namespace GalreVel
                 MessageBox.Show("Une erreur s'est produite pendant l'envoi du fichier XML, merci de réessayer !");
                 progressBar.Value = progressBar.Maximum;
                 lblStatus.Text = "Erreur de l'envoi du fichier XML";
-                btnAccept.Enabled = false;
-                btnCancel.Enabled = false;
+                btnAccept.Enabled = true;
+                btnCancel.Enabled = true;
                 return;
             }
 
@@ -234,8 +234,8 @@ namespace GalreVel
                 MessageBox.Show("Une erreur s'est produite pendant le traitement des résultats sur le serveur, merci de réessayer !");
                 progressBar.Value = progressBar.Maximum;
                 lblStatus.Text = "Erreur de traitement des résultats sur le serveur";
-                btnAccept.Enabled = false;
-                btnCancel.Enabled = false;
+                btnAccept.Enabled = true;
+                btnCancel.Enabled = true;
                 return;
             }
 
