@@ -257,12 +257,13 @@ namespace GalreVel
             // Ticks make the name differ from call to call. For example, 638000000000000000 ticks
             // gives "results_638000000000000000.xml".
             String FileName = "results_" + DateTime.Now.Ticks.ToString() + ".xml";
+            XmlWriter xw = null;
             // Génération du XML
             try
             {
                 // Any exception from here on, such as ToString on a null name, abbreviation or
                 // licence, or a null Club, Comite or comp, aborts the whole export and returns "".
-                XmlWriter xw = XmlWriter.Create(((FormMain)MdiParent).repFiles + "\\" + Tools.repCompet + "\\" + FileName);
+                xw = XmlWriter.Create(((FormMain)MdiParent).repFiles + "\\" + Tools.repCompet + "\\" + FileName);
                 //Begin Write
                 xw.WriteStartElement("competition");
                 xw.WriteElementString("name", FormMain.compet.name);
@@ -571,6 +572,9 @@ namespace GalreVel
             }
             catch
             {
+                // The half-written file is closed, so it is not left open and locked.
+                if (xw != null)
+                    xw.Close();
                 return "";
             }
 
