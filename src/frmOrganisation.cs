@@ -216,11 +216,11 @@ namespace GalreVel {
             }
         }
         /// <summary>
-        /// The ToolTip is not registered in components, so it is not disposed along with the form's
+        /// The ToolTip is registered in components, so it is disposed along with the form's
         /// designer container.
         /// </summary>
         private void setTooltip(Control c, string texte) {
-            ToolTip toolTip = new ToolTip { AutoPopDelay = 10000, InitialDelay = 500, ReshowDelay = 500, ShowAlways = true };
+            ToolTip toolTip = new ToolTip(components) { AutoPopDelay = 10000, InitialDelay = 500, ReshowDelay = 500, ShowAlways = true };
 
             toolTip.SetToolTip(c, texte);
         }
