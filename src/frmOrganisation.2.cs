@@ -511,8 +511,12 @@ namespace GalreVel
                 {
                     // The image is loaded before the path is stored. If the file cannot be read,
                     // the previous logo path is left in the model.
+                    Image previousLogo = logoPicture.BackgroundImage;
                     logoPicture.BackgroundImage = Image.FromFile(openFileDialogLogo.FileName);
                     FormMain.compet.organisation.logoPath = openFileDialogLogo.FileName;
+                    // The replaced logo is released, with the lock on its file.
+                    if (previousLogo != null)
+                        previousLogo.Dispose();
                 }
                 catch
                 {
