@@ -555,7 +555,7 @@ namespace GalreVel
             FormMain.compet.OrganizerName = organizerNameTxtBox.Text;
 
             //Vérification de l'adresse mail
-            if (!Regex.IsMatch(organizerMailTxtBox.Text, @"^[\w!#$%&'*+\-/=?\^_`{|}~]+(\.[\w!#$%&'*+\-/=?\^_`{|}~]+)*@((([\-\w]+\.)+[a-zA-Z]{2,4})|(([0-9]{1,3}\.){3}[0-9]{1,3}))\z"))
+            if (!Regex.IsMatch(organizerMailTxtBox.Text, @"^[\w!#$%&'*+\-/=?\^_`{|}~]+(\.[\w!#$%&'*+\-/=?\^_`{|}~]+)*@((([\-\w]+\.)+[a-zA-Z]{2,})|(([0-9]{1,3}\.){3}[0-9]{1,3}))\z"))
             {
                 MessageBox.Show("Adresse mail invalide");
                 // The box goes back to the last accepted address, and nothing below runs. The name
