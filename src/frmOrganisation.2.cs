@@ -571,9 +571,11 @@ namespace GalreVel
                 //Renomme le dossier de la compétition sous le nouveau nom
                 if (Tools.repCompet != "" && Directory.Exists(Tools.repFiles + "\\" + Tools.repCompet) && !Directory.Exists(Tools.repFiles + "\\" + FormMain.compet.name + "_CNApnee"))
                 {
-                    // Moves the folder with everything in it. Errors, such as a file still open,
-                    // are ignored: the old folder stays, and the rest of the method still runs.
+                    // Moves the folder with everything in it, and gives its competition file the
+                    // new name. Errors, such as a file still open, are ignored: the rest of the
+                    // method still runs.
                     Directory.Move(Tools.repFiles + "\\" + Tools.repCompet, Tools.repFiles + "\\" + FormMain.compet.name + "_CNApnee");
+                    File.Move(Tools.repFiles + "\\" + FormMain.compet.name + "_CNApnee\\" + Tools.repCompet + ".cnapnee", Tools.repFiles + "\\" + FormMain.compet.name + "_CNApnee\\" + FormMain.compet.name + "_CNApnee.cnapnee");
                 }
             }
             catch
