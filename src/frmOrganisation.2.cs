@@ -511,8 +511,12 @@ namespace GalreVel
                 {
                     // The image is loaded before the path is stored. If the file cannot be read,
                     // the previous logo path is left in the model.
+                    Image previousLogo = logoPicture.BackgroundImage;
                     logoPicture.BackgroundImage = Image.FromFile(openFileDialogLogo.FileName);
                     FormMain.compet.organisation.logoPath = openFileDialogLogo.FileName;
+                    // The replaced logo is released, with the lock on its file.
+                    if (previousLogo != null)
+                        previousLogo.Dispose();
                 }
                 catch
                 {
@@ -542,31 +546,16 @@ namespace GalreVel
 
         /// <summary>
         /// Called when the name, the organiser or the e-mail box loses focus. The competition
-        /// folder is tied to the name, so the old folder is removed and rebuilt under the current
-        /// name.
+        /// folder is tied to the name, so once the e-mail is accepted the old folder is renamed,
+        /// with everything in it, to the current name.
         /// </summary>
         private void UpdateOrganisationInformation()
         {
-            try
-            {
-                //Supprime tous les traces ED précédent
-                if (Tools.repCompet != "" && Directory.Exists(Tools.repFiles + "\\" + Tools.repCompet))
-                {
-                    // Deletes the folder recursively with everything in it. Errors, such as a file
-                    // still open, are ignored, and the rest of the method still runs.
-                    Directory.Delete(Tools.repFiles + "\\" + Tools.repCompet, true);
-                }
-            }
-            catch
-            {
-
-            }
-
             FormMain.compet.name = lblTitreCompetition.Text;
             FormMain.compet.OrganizerName = organizerNameTxtBox.Text;
 
             //Vérification de l'adresse mail
-            if (!Regex.IsMatch(organizerMailTxtBox.Text, @"^[\w!#$%&'*+\-/=?\^_`{|}~]+(\.[\w!#$%&'*+\-/=?\^_`{|}~]+)*@((([\-\w]+\.)+[a-zA-Z]{2,4})|(([0-9]{1,3}\.){3}[0-9]{1,3}))\z"))
+            if (!Regex.IsMatch(organizerMailTxtBox.Text, @"^[\w!#$%&'*+\-/=?\^_`{|}~]+(\.[\w!#$%&'*+\-/=?\^_`{|}~]+)*@((([\-\w]+\.)+[a-zA-Z]{2,})|(([0-9]{1,3}\.){3}[0-9]{1,3}))\z"))
             {
                 MessageBox.Show("Adresse mail invalide");
                 // The box goes back to the last accepted address, and nothing below runs. The name
@@ -576,6 +565,23 @@ namespace GalreVel
             }
             else
                 FormMain.compet.OrganizerMail = organizerMailTxtBox.Text;
+
+            try
+            {
+                //Renomme le dossier de la compétition sous le nouveau nom
+                if (Tools.repCompet != "" && Directory.Exists(Tools.repFiles + "\\" + Tools.repCompet) && !Directory.Exists(Tools.repFiles + "\\" + FormMain.compet.name + "_CNApnee"))
+                {
+                    // Moves the folder with everything in it, and gives its competition file the
+                    // new name. Errors, such as a file still open, are ignored: the rest of the
+                    // method still runs.
+                    Directory.Move(Tools.repFiles + "\\" + Tools.repCompet, Tools.repFiles + "\\" + FormMain.compet.name + "_CNApnee");
+                    File.Move(Tools.repFiles + "\\" + FormMain.compet.name + "_CNApnee\\" + Tools.repCompet + ".cnapnee", Tools.repFiles + "\\" + FormMain.compet.name + "_CNApnee\\" + FormMain.compet.name + "_CNApnee.cnapnee");
+                }
+            }
+            catch
+            {
+
+            }
 
             try
             {

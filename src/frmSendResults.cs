@@ -97,8 +97,8 @@ namespace GalreVel
             if (Tools.CheckForInternetConnection() == false)
             {
                 MessageBox.Show("Une connexion internet est nécessaire pour envoyer les résultats à la DORLEZO, merci de vérifier votre connexion internet avant de réessayer !");
-                btnAccept.Enabled = false;
-                btnCancel.Enabled = false;
+                btnAccept.Enabled = true;
+                btnCancel.Enabled = true;
                 return;
             }
 
@@ -124,8 +124,8 @@ namespace GalreVel
                 MessageBox.Show("Une erreur s'est produite pendant la génération du fichier XML, merci de réessayer !");
                 progressBar.Value = progressBar.Maximum;
                 lblStatus.Text = "Erreur de génération du fichier XML";
-                btnAccept.Enabled = false;
-                btnCancel.Enabled = false;
+                btnAccept.Enabled = true;
+                btnCancel.Enabled = true;
                 return;
             }
 
@@ -137,9 +137,9 @@ namespace GalreVel
             // Envoi du fichier XML vers le serveur
             try
             {
-                ConnectionInfo ConnNfo = new ConnectionInfo(Tools.ftpUrlSite, 22444, "competitions.example", new AuthenticationMethod[]{
+                ConnectionInfo ConnNfo = new ConnectionInfo(Tools.ftpUrlSite, 22444, Tools.ftpLogin, new AuthenticationMethod[]{
                     // Pasword based Authentication
-                    new PasswordAuthenticationMethod("competitions.example", "SFTP_PASSWORD_PLACEHOLDER")
+                    new PasswordAuthenticationMethod(Tools.ftpLogin, Tools.ftpPassword)
                 }
                 );
 
@@ -200,8 +200,8 @@ namespace GalreVel
                 MessageBox.Show("Une erreur s'est produite pendant l'envoi du fichier XML, merci de réessayer !");
                 progressBar.Value = progressBar.Maximum;
                 lblStatus.Text = "Erreur de l'envoi du fichier XML";
-                btnAccept.Enabled = false;
-                btnCancel.Enabled = false;
+                btnAccept.Enabled = true;
+                btnCancel.Enabled = true;
                 return;
             }
 
@@ -234,8 +234,8 @@ namespace GalreVel
                 MessageBox.Show("Une erreur s'est produite pendant le traitement des résultats sur le serveur, merci de réessayer !");
                 progressBar.Value = progressBar.Maximum;
                 lblStatus.Text = "Erreur de traitement des résultats sur le serveur";
-                btnAccept.Enabled = false;
-                btnCancel.Enabled = false;
+                btnAccept.Enabled = true;
+                btnCancel.Enabled = true;
                 return;
             }
 
@@ -257,12 +257,13 @@ namespace GalreVel
             // Ticks make the name differ from call to call. For example, 638000000000000000 ticks
             // gives "results_638000000000000000.xml".
             String FileName = "results_" + DateTime.Now.Ticks.ToString() + ".xml";
+            XmlWriter xw = null;
             // Génération du XML
             try
             {
                 // Any exception from here on, such as ToString on a null name, abbreviation or
                 // licence, or a null Club, Comite or comp, aborts the whole export and returns "".
-                XmlWriter xw = XmlWriter.Create(((FormMain)MdiParent).repFiles + "\\" + Tools.repCompet + "\\" + FileName);
+                xw = XmlWriter.Create(((FormMain)MdiParent).repFiles + "\\" + Tools.repCompet + "\\" + FileName);
                 //Begin Write
                 xw.WriteStartElement("competition");
                 xw.WriteElementString("name", FormMain.compet.name);
@@ -571,6 +572,9 @@ namespace GalreVel
             }
             catch
             {
+                // The half-written file is closed, so it is not left open and locked.
+                if (xw != null)
+                    xw.Close();
                 return "";
             }
 

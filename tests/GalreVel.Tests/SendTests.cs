@@ -25,6 +25,10 @@ namespace GalreVel.Tests
             serverFolder = Path.Combine(folder, "server");
             Tools.ftpUrlSite = "127.0.0.1";
             Tools.urlSite = "http://127.0.0.1:8088/";
+            // The login is the one of the program's settings, as at a start.
+            var settings = XDocument.Load(typeof(Tools).Assembly.Location + ".config").Descendants("add").ToDictionary(a => (string)a.Attribute("key"), a => (string)a.Attribute("value"));
+            Tools.ftpLogin = settings["ftpLogin"];
+            Tools.ftpPassword = settings["ftpPassword"];
         }
 
         private void StartServer()
@@ -110,6 +114,8 @@ namespace GalreVel.Tests
                 Send(boxes);
                 Assert.Contains(boxes.Texts, t => t.Contains("Une connexion internet est nécessaire"));
             }
+            Form dialog = main.MdiChildren.OfType<frmSendResults>().Last();
+            Assert.All(new[] { "btnAccept", "btnCancel" }, name => Assert.True(dialog.Controls.Find(name, true)[0].Enabled));
             Assert.Empty(Uploaded("resultats"));
         }
     }
