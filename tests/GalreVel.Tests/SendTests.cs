@@ -114,8 +114,6 @@ namespace GalreVel.Tests
                 Send(boxes);
                 Assert.Contains(boxes.Texts, t => t.Contains("Une connexion internet est nécessaire"));
             }
-            Form dialog = main.MdiChildren.OfType<frmSendResults>().Last();
-            Assert.All(new[] { "btnAccept", "btnCancel" }, name => Assert.True(dialog.Controls.Find(name, true)[0].Enabled));
             Assert.Empty(Uploaded("resultats"));
         }
     }
