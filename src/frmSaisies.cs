@@ -143,7 +143,7 @@ namespace GalreVel
                         // multiplied by 10.
                         string value = Convert.ToString(dataGridView16x50.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
                         string[] timings = value.Split(':');
-                        if (timings.Length == 3 && IntegerHelper.CheckIntegers(timings) && int.Parse(timings[0]) < 60 && int.Parse(timings[1]) < 60 && int.Parse(timings[2]) < 100)
+                        if (isTemps(timings))
                         {
                             DateTime now = DateTime.Now;
                             tag = dataGridView16x50.Rows[e.RowIndex].Tag.ToString().Split('_');
@@ -274,7 +274,7 @@ namespace GalreVel
                     {
                         string value = Convert.ToString(dataGridView100mApnee.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
                         string[] timings = value.Split(':');
-                        if (timings.Length == 3 && IntegerHelper.CheckIntegers(timings) && int.Parse(timings[0]) < 60 && int.Parse(timings[1]) < 60 && int.Parse(timings[2]) < 100)
+                        if (isTemps(timings))
                         {
                             DateTime now = DateTime.Now;
                             tag = dataGridView100mApnee.Rows[e.RowIndex].Tag.ToString().Split('_');
@@ -381,7 +381,7 @@ namespace GalreVel
                     {
                         string value = cell.Value != null ? cell.Value.ToString() : "";
                         string[] timings = value.Split(':');
-                        if (timings.Length == 3 && IntegerHelper.CheckIntegers(timings) && int.Parse(timings[0]) < 60 && int.Parse(timings[1]) < 60 && int.Parse(timings[2]) < 100)
+                        if (isTemps(timings))
                         {
                             DateTime now = DateTime.Now;
                             DateTime temps = new DateTime(now.Year, now.Month, now.Day, 0, int.Parse(timings[0]), int.Parse(timings[1]), int.Parse(timings[2]) * 10);
@@ -537,7 +537,7 @@ namespace GalreVel
                     {
                         string value = cell.Value != null ? cell.Value.ToString() : "";
                         string[] timings = value.Split(':');
-                        if (timings.Length == 3 && IntegerHelper.CheckIntegers(timings) && int.Parse(timings[0]) < 60 && int.Parse(timings[1]) < 60 && int.Parse(timings[2]) < 100)
+                        if (isTemps(timings))
                         {
                             DateTime now = DateTime.Now;
                             perf.tpsFinale = new DateTime(now.Year, now.Month, now.Day, 0, int.Parse(timings[0]), int.Parse(timings[1]), int.Parse(timings[2]) * 10);
@@ -601,6 +601,16 @@ namespace GalreVel
         #endregion perf mgmt
 
         #region methods
+
+        /// <summary>
+        /// True for a time typed "mm:ss:cc": three whole numbers, minutes and seconds under 60 and
+        /// hundredths under 100, so the DateTime built from them cannot throw.
+        /// </summary>
+        private static bool isTemps(string[] timings)
+        {
+            return timings.Length == 3 && IntegerHelper.CheckIntegers(timings) && int.Parse(timings[0]) < 60 && int.Parse(timings[1]) < 60 && int.Parse(timings[2]) < 100;
+        }
+
         /// <summary>
         /// Suppression des pénalités, des observations d'une performance
         /// </summary>
