@@ -331,12 +331,12 @@ namespace GalreVel
                     chkSerieDynDistinctMonoBi.Checked = FormMain.compet.organisation.isSerieDynDistinctMonoBi;
 
                     //STATIQUE
-                    nbLignesStat.Value = (decimal)FormMain.compet.organisation.orgaStatique.nbLignes;
+                    nbLignesStat.Value = FormMain.compet.organisation.orgaStatique.nbLignes;
                     numPersoStat.Text = FormMain.compet.organisation.orgaStatique.numPerso;
                     // A stored pool length of "OUI" is shown as 25. Any other value is shown as it
                     // is.
                     lgBassinStat.Text = FormMain.compet.organisation.orgaStatique.longueurBassin == "OUI" ? "25" : FormMain.compet.organisation.orgaStatique.longueurBassin;
-                    ordreEprStat.Value = (decimal)FormMain.compet.organisation.orgaStatique.ordreChrono;
+                    ordreEprStat.Value = FormMain.compet.organisation.orgaStatique.ordreChrono;
                     // An empty event place falls back to the competition place. An empty event
                     // date falls back to the competition date in the short date format of the
                     // current culture.
@@ -345,61 +345,61 @@ namespace GalreVel
                     // An empty time shows "00:00". A shorter stored time is left-padded to five
                     // characters, so "9:30" becomes "09:30" to fit the hh:mm mask.
                     heureSerieStat.Text = (FormMain.compet.organisation.orgaStatique.passageSerie == "") ? "00:00" : FormMain.compet.organisation.orgaStatique.passageSerie.PadLeft(5, '0');
-                    tempsEntreStat.Value = (decimal)FormMain.compet.organisation.orgaStatique.tempEntreSeries;
-                    appelStat.Value = (decimal)FormMain.compet.organisation.orgaStatique.appel;
-                    echauffementStat.Value = (decimal)FormMain.compet.organisation.orgaStatique.echauffement;
+                    tempsEntreStat.Value = FormMain.compet.organisation.orgaStatique.tempEntreSeries;
+                    appelStat.Value = FormMain.compet.organisation.orgaStatique.appel;
+                    echauffementStat.Value = FormMain.compet.organisation.orgaStatique.echauffement;
 
                     //DYNAMIQUE
-                    nbLignesDyn.Value = (decimal)FormMain.compet.organisation.orgaDyn.nbLignes;
+                    nbLignesDyn.Value = FormMain.compet.organisation.orgaDyn.nbLignes;
                     numPersoDyn.Text = FormMain.compet.organisation.orgaDyn.numPerso;
                     lgBassinDyn.Text = FormMain.compet.organisation.orgaDyn.longueurBassin == "OUI" ? "25" : FormMain.compet.organisation.orgaDyn.longueurBassin;
-                    ordreEprDyn.Value = (decimal)FormMain.compet.organisation.orgaDyn.ordreChrono;
+                    ordreEprDyn.Value = FormMain.compet.organisation.orgaDyn.ordreChrono;
                     lieuDyn.Text = (!String.IsNullOrEmpty(FormMain.compet.organisation.orgaDyn.lieu)) ? FormMain.compet.organisation.orgaDyn.lieu : FormMain.compet.place;
                     dateDyn.Text = (!String.IsNullOrEmpty(FormMain.compet.organisation.orgaDyn.date)) ? FormMain.compet.organisation.orgaDyn.date : FormMain.compet.date.ToString("d");
                     heureSerieDyn.Text = (FormMain.compet.organisation.orgaDyn.passageSerie == "") ? "00:00" : FormMain.compet.organisation.orgaDyn.passageSerie.PadLeft(5, '0');
-                    tempsEntreDyn.Value = (decimal)FormMain.compet.organisation.orgaDyn.tempEntreSeries;
-                    appelDyn.Value = (decimal)FormMain.compet.organisation.orgaDyn.appel;
-                    echauffementDyn.Value = (decimal)FormMain.compet.organisation.orgaDyn.echauffement;
+                    tempsEntreDyn.Value = FormMain.compet.organisation.orgaDyn.tempEntreSeries;
+                    appelDyn.Value = FormMain.compet.organisation.orgaDyn.appel;
+                    echauffementDyn.Value = FormMain.compet.organisation.orgaDyn.echauffement;
 
                 //DYNAMIQUE BI-PALMES
-                    nbLignesDynBi.Value = (decimal)FormMain.compet.organisation.orgaDynBi.nbLignes;
+                    nbLignesDynBi.Value = FormMain.compet.organisation.orgaDynBi.nbLignes;
                     numPersoDynBi.Text = FormMain.compet.organisation.orgaDynBi.numPerso;
                     lgBassinDynBi.Text = FormMain.compet.organisation.orgaDynBi.longueurBassin == "OUI" ? "25" : FormMain.compet.organisation.orgaDynBi.longueurBassin;
-                    ordreEprDynBi.Value = (decimal)FormMain.compet.organisation.orgaDynBi.ordreChrono;
+                    ordreEprDynBi.Value = FormMain.compet.organisation.orgaDynBi.ordreChrono;
                     lieuDynBi.Text = (!String.IsNullOrEmpty(FormMain.compet.organisation.orgaDynBi.lieu)) ? FormMain.compet.organisation.orgaDynBi.lieu : FormMain.compet.place;
                     dateDynBi.Text = (!String.IsNullOrEmpty(FormMain.compet.organisation.orgaDynBi.date)) ? FormMain.compet.organisation.orgaDynBi.date : FormMain.compet.date.ToString("d");
                     heureSerieDynBi.Text = (FormMain.compet.organisation.orgaDynBi.passageSerie == "") ? "00:00" : FormMain.compet.organisation.orgaDynBi.passageSerie.PadLeft(5, '0');
-                    tempsEntreDynBi.Value = (decimal)FormMain.compet.organisation.orgaDynBi.tempEntreSeries;
-                    appelDynBi.Value = (decimal)FormMain.compet.organisation.orgaDynBi.appel;
-                    echauffementDynBi.Value = (decimal)FormMain.compet.organisation.orgaDynBi.echauffement;
+                    tempsEntreDynBi.Value = FormMain.compet.organisation.orgaDynBi.tempEntreSeries;
+                    appelDynBi.Value = FormMain.compet.organisation.orgaDynBi.appel;
+                    echauffementDynBi.Value = FormMain.compet.organisation.orgaDynBi.echauffement;
 
 
                     //SANS PALMES
-                    nbLignesSPalmes.Value = (decimal)FormMain.compet.organisation.orgaSansPalmes.nbLignes;
+                    nbLignesSPalmes.Value = FormMain.compet.organisation.orgaSansPalmes.nbLignes;
                     numPersoSPalmes.Text = FormMain.compet.organisation.orgaSansPalmes.numPerso;
                     lgBassinSPalmes.Text = FormMain.compet.organisation.orgaSansPalmes.longueurBassin == "OUI" ? "25" : FormMain.compet.organisation.orgaSansPalmes.longueurBassin;
-                    ordreEprSPalmes.Value = (decimal)FormMain.compet.organisation.orgaSansPalmes.ordreChrono;
+                    ordreEprSPalmes.Value = FormMain.compet.organisation.orgaSansPalmes.ordreChrono;
                     lieuSPalmes.Text = (!String.IsNullOrEmpty(FormMain.compet.organisation.orgaSansPalmes.lieu)) ? FormMain.compet.organisation.orgaSansPalmes.lieu : FormMain.compet.place;
                     dateSPalmes.Text = (!String.IsNullOrEmpty(FormMain.compet.organisation.orgaSansPalmes.date)) ? FormMain.compet.organisation.orgaSansPalmes.date : FormMain.compet.date.ToString("d");
                     heureSerieSPalmes.Text = (FormMain.compet.organisation.orgaSansPalmes.passageSerie == "") ? "00:00" : FormMain.compet.organisation.orgaSansPalmes.passageSerie.PadLeft(5, '0');
-                    tempsEntreSPalmes.Value = (decimal)FormMain.compet.organisation.orgaSansPalmes.tempEntreSeries;
-                    appelSPalmes.Value = (decimal)FormMain.compet.organisation.orgaSansPalmes.appel;
-                    echauffementSPalmes.Value = (decimal)FormMain.compet.organisation.orgaSansPalmes.echauffement;
+                    tempsEntreSPalmes.Value = FormMain.compet.organisation.orgaSansPalmes.tempEntreSeries;
+                    appelSPalmes.Value = FormMain.compet.organisation.orgaSansPalmes.appel;
+                    echauffementSPalmes.Value = FormMain.compet.organisation.orgaSansPalmes.echauffement;
 
                     //16 x 25 m
-                    nbLignes16x25.Value = (decimal)FormMain.compet.organisation.orga16x25.nbLignes;
+                    nbLignes16x25.Value = FormMain.compet.organisation.orga16x25.nbLignes;
                     numPerso16x25.Text = FormMain.compet.organisation.orga16x25.numPerso;
                     // This line reads the control's current text, not the stored event. It only
                     // puts 25 in when the box is empty.
                     lgBassin16x25.Text = (String.IsNullOrEmpty(lgBassin16x25.Text)) ? "25" : lgBassin16x25.Text;
-                    ordreEpr16x25.Value = (decimal)FormMain.compet.organisation.orga16x25.ordreChrono;
+                    ordreEpr16x25.Value = FormMain.compet.organisation.orga16x25.ordreChrono;
                     lieu16x25.Text = (!String.IsNullOrEmpty(FormMain.compet.organisation.orga16x25.lieu)) ? FormMain.compet.organisation.orga16x25.lieu : FormMain.compet.place;
                     date16x25.Text = (!String.IsNullOrEmpty(FormMain.compet.organisation.orga16x25.date)) ? FormMain.compet.organisation.orga16x25.date : FormMain.compet.date.ToString("d");
                     heureSerie16x25.Text = (FormMain.compet.organisation.orga16x25.passageSerie == "") ? "0000" : FormMain.compet.organisation.orga16x25.passageSerie.PadLeft(5, '0');
-                    tempsEntre16x25.Value = (decimal)FormMain.compet.organisation.orga16x25.tempEntreSeries;
-                    appel16x25.Value = (decimal)FormMain.compet.organisation.orga16x25.appel;
-                    echauffement16x25.Value = (decimal)FormMain.compet.organisation.orga16x25.echauffement;
-                    nbLongueur16x25.Value = (decimal)FormMain.compet.organisation.orga16x25.nbLongueursEndurance;
+                    tempsEntre16x25.Value = FormMain.compet.organisation.orga16x25.tempEntreSeries;
+                    appel16x25.Value = FormMain.compet.organisation.orga16x25.appel;
+                    echauffement16x25.Value = FormMain.compet.organisation.orga16x25.echauffement;
+                    nbLongueur16x25.Value = FormMain.compet.organisation.orga16x25.nbLongueursEndurance;
 
                     // Only 4 and 8 are matched. Any other stored count, including 0, shows "16".
                     switch (FormMain.compet.organisation.orga16x25.nbLongueursEndurance)
@@ -417,19 +417,19 @@ namespace GalreVel
 
 
                     //16 x 50 m
-                    nbLignes16x50.Value = (decimal)FormMain.compet.organisation.orga16x50.nbLignes;
+                    nbLignes16x50.Value = FormMain.compet.organisation.orga16x50.nbLignes;
                     numPerso16x50.Text = FormMain.compet.organisation.orga16x50.numPerso;
                     // Like the 16x25 box, it keeps the control's text and only falls back to 50
                     // when empty.
                     lgBassin16x50.Text = (String.IsNullOrEmpty(lgBassin16x50.Text)) ? "50" : lgBassin16x50.Text;
-                    ordreEpr16x50.Value = (decimal)FormMain.compet.organisation.orga16x50.ordreChrono;
+                    ordreEpr16x50.Value = FormMain.compet.organisation.orga16x50.ordreChrono;
                     lieu16x50.Text = (!String.IsNullOrEmpty(FormMain.compet.organisation.orga16x50.lieu)) ? FormMain.compet.organisation.orga16x50.lieu : FormMain.compet.place;
                     date16x50.Text = (!String.IsNullOrEmpty(FormMain.compet.organisation.orga16x50.date)) ? FormMain.compet.organisation.orga16x50.date : FormMain.compet.date.ToString("d");
                     heureSerie16x50.Text = (FormMain.compet.organisation.orga16x50.passageSerie == "") ? "0000" : FormMain.compet.organisation.orga16x50.passageSerie.PadLeft(5, '0');
-                    tempsEntre16x50.Value = (decimal)FormMain.compet.organisation.orga16x50.tempEntreSeries;
-                    appel16x50.Value = (decimal)FormMain.compet.organisation.orga16x50.appel;
-                    echauffement16x50.Value = (decimal)FormMain.compet.organisation.orga16x50.echauffement;
-                    nbLongueur16x50.Value = (decimal)FormMain.compet.organisation.orga16x50.nbLongueursEndurance;
+                    tempsEntre16x50.Value = FormMain.compet.organisation.orga16x50.tempEntreSeries;
+                    appel16x50.Value = FormMain.compet.organisation.orga16x50.appel;
+                    echauffement16x50.Value = FormMain.compet.organisation.orga16x50.echauffement;
+                    nbLongueur16x50.Value = FormMain.compet.organisation.orga16x50.nbLongueursEndurance;
 
                     switch (FormMain.compet.organisation.orga16x50.nbLongueursEndurance)
                     {
@@ -446,15 +446,15 @@ namespace GalreVel
 
                     //100 m APNEE
 
-                    nbLignes100mApnee.Value = (decimal)FormMain.compet.organisation.orga100m.nbLignes;
+                    nbLignes100mApnee.Value = FormMain.compet.organisation.orga100m.nbLignes;
                     numPerso100m.Text = FormMain.compet.organisation.orga100m.numPerso;
-                    ordreEpr100m.Value = (decimal)FormMain.compet.organisation.orga100m.ordreChrono;
+                    ordreEpr100m.Value = FormMain.compet.organisation.orga100m.ordreChrono;
                     lieu100m.Text = (!String.IsNullOrEmpty(FormMain.compet.organisation.orga100m.lieu)) ? FormMain.compet.organisation.orga100m.lieu : FormMain.compet.place;
                     date100m.Text = (!String.IsNullOrEmpty(FormMain.compet.organisation.orga100m.date)) ? FormMain.compet.organisation.orga100m.date : FormMain.compet.date.ToString("d");
                     heureSerie100m.Text = (FormMain.compet.organisation.orga100m.passageSerie == "") ? "0000" : FormMain.compet.organisation.orga100m.passageSerie.PadLeft(5, '0');
-                    tempsEntre100m.Value = (decimal)FormMain.compet.organisation.orga100m.tempEntreSeries;
-                    appel100m.Value = (decimal)FormMain.compet.organisation.orga100m.appel;
-                    echauffement100m.Value = (decimal)FormMain.compet.organisation.orga100m.echauffement;
+                    tempsEntre100m.Value = FormMain.compet.organisation.orga100m.tempEntreSeries;
+                    appel100m.Value = FormMain.compet.organisation.orga100m.appel;
+                    echauffement100m.Value = FormMain.compet.organisation.orga100m.echauffement;
                     lgBassin100m.Text = FormMain.compet.organisation.orga100m.longueurBassin == "OUI" ? "25" : FormMain.compet.organisation.orga100m.longueurBassin;
 
 

@@ -797,7 +797,7 @@ namespace GalreVel.Classes
             // swimmers in the last heat. With 11 swimmers on 4 lanes that gives 3 heats and 3
             // swimmers in the last one. With 8 swimmers on 4 lanes it gives 2 heats and 4 in the
             // last one, a full heat. With 0 swimmers it gives 0 heats and a remainder of 0.
-            int nombreSeries = (int)Math.Ceiling((Double)compList.Count / (Double)nbLignes);
+            int nombreSeries = (int)Math.Ceiling((Double)compList.Count / nbLignes);
             int nbResteSerie = compList.Count - nbLignes * (nombreSeries - 1);
             List<int> listLignesBdb = new List<int>();
 

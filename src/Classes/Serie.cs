@@ -50,17 +50,17 @@ namespace GalreVel.Classes
             if (this.eprName.ToLower().IndexOf("dynamique") > -1)
             {
                 int nbPerf = 0;
-                IEnumerable<Serie> s = FormMain.compet.series.Where<Serie>((Func<Serie, bool>)(serie => serie.eprName == eprName && serie.numSerie < numSerie));
+                IEnumerable<Serie> s = FormMain.compet.series.Where(serie => serie.eprName == eprName && serie.numSerie < numSerie);
                 foreach (Serie serie in s)
                     nbPerf += serie.listPerformances.Count;
 
-                this.heureDepartSerie = heureSerie1.AddMinutes((double)(tpsEntreSerie * nbPerf));
+                this.heureDepartSerie = heureSerie1.AddMinutes(tpsEntreSerie * nbPerf);
             }
-            this.heureAppelSerie = this.heureDepartSerie.AddMinutes((double)tpsAppel * -1.0);
+            this.heureAppelSerie = this.heureDepartSerie.AddMinutes(-tpsAppel);
             if (appelDansEchauffement)
-                this.heureEchauffement = this.heureDepartSerie.AddMinutes((double)tpsEchauffement * -1.0);
+                this.heureEchauffement = this.heureDepartSerie.AddMinutes(-tpsEchauffement);
             else
-                this.heureEchauffement = this.heureAppelSerie.AddMinutes((double)tpsEchauffement * -1.0);
+                this.heureEchauffement = this.heureAppelSerie.AddMinutes(-tpsEchauffement);
         }
     }
 }

@@ -118,12 +118,12 @@ namespace GalreVel.Services
                 if (listSpeaker.ContainsKey(s.heureDepartSerie.AddMinutes(-3)))
                 {
                     listSpeaker.TryGetValue(s.heureDepartSerie.AddMinutes(-3), out listSerie);
-                    listSerie.Add(new KeyValuePair<float, Serie>((float)5.3, s));
+                    listSerie.Add(new KeyValuePair<float, Serie>(5.3f, s));
                 }
                 else
                 {
                     listSerie = new List<KeyValuePair<float, Serie>>();
-                    listSerie.Add(new KeyValuePair<float, Serie>((float)5.2, s));
+                    listSerie.Add(new KeyValuePair<float, Serie>(5.2f, s));
                     listSpeaker.Add(s.heureDepartSerie.AddMinutes(-3), listSerie);
                 }
             }
