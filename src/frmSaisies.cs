@@ -784,8 +784,7 @@ namespace GalreVel
             // The selection form is built for every call but shown only for fault,
             // disqualification and penalty.
             frmPenaliteSelection frm = new frmPenaliteSelection(this, _perf, value, type);
-            string s = value;
-            if (s == "Avertissement")
+            if (value == "Avertissement")
             {
                 // A warning carries no time penalty. It clears any listed penalties and lifts a
                 // disqualification for this event.
@@ -795,7 +794,7 @@ namespace GalreVel
                 _perf.listPenalite.Clear();
                 reactivePerf(_perf, type);
             }
-            else if (s == "Absence signalée")
+            else if (value == "Absence signalée")
             {
                 // A reported absence is handled like a warning: no penalty, and the competitor is
                 // reactivated.
@@ -806,7 +805,7 @@ namespace GalreVel
                 reactivePerf(_perf, type);
             }
             /* Si le plongeur est disqualifié, sélection du type de sanction */
-            else if (s == "Faute de règlement" || s == "Disqualification")
+            else if (value == "Faute de règlement" || value == "Disqualification")
             {
                 frm.Text = value + "...";
                 frm.labelCustomBox.Text = "Sélectionner le type de " + value;

@@ -166,9 +166,8 @@ namespace GalreVel.Classes {
         }
 
         public int getAge() {
-            var age = 0;
             // This counts 365-day years, floored, between birth and the competition date.
-            age = (int)Math.Floor((FormMain.compet.date - DateNaissance).TotalDays / 365);
+            var age = (int)Math.Floor((FormMain.compet.date - DateNaissance).TotalDays / 365);
             // Age 11 becomes 12 when the same count taken against the current clock already gives
             // 12.
             if (age == 11)

@@ -508,8 +508,7 @@ namespace GalreVel.Classes
         /// </summary>
         private void resetDisqualif(String type)
         {
-            List<Competiteur> list1 = new List<Competiteur>();
-            list1 = competiteurs.OrderBy(c => c.tempsStatique).ToList();
+            List<Competiteur> list1 = competiteurs.OrderBy(c => c.tempsStatique).ToList();
 
             if (type == "")
             {
@@ -881,16 +880,7 @@ namespace GalreVel.Classes
                 // empty, keeps its lanes.
                 if ((serie - baseSerie == nombreSeries) & (bordBassin) && (nbResteSerie < nbLignes) && (eprName != "16x25" && eprName != "16x50" && eprName != "100m Apnée" && eprName != "Statique"))
                 {
-                    if (validPerso)
-                    {
-                        // validPerso is always true here for the non-16x disciplines, since the
-                        // default branch above sets it. listLignesBdb already holds the lanes.
-                        p.ligne = listLignesBdb[ligne-1];
-                    }
-                    else
-                    {
-                        p.ligne = listLignesBdb[ligne - 1];
-                    }
+                    p.ligne = listLignesBdb[ligne - 1];
                 }
                 else if ((serie - baseSerie == nombreSeries) && (nbResteSerie < nbLignes))
                 {
@@ -1117,8 +1107,7 @@ namespace GalreVel.Classes
         private Dictionary<String, int> GetTrialsOrder()
         {
             // Keys must match the discipline names used as eprName and in the switches above.
-            Dictionary<String, int> TrialsOrder = new Dictionary<string, int>() { { "Statique", FormMain.compet.organisation.orgaStatique.ordreChrono }, { "Dynamique", FormMain.compet.organisation.orgaDyn.ordreChrono }, { "Dynamique Bi", FormMain.compet.organisation.orgaDynBi.ordreChrono }, { "Dynamique sans palmes", FormMain.compet.organisation.orgaSansPalmes.ordreChrono }, { "16x25", FormMain.compet.organisation.orga16x25.ordreChrono }, { "16x50", FormMain.compet.organisation.orga16x50.ordreChrono }, { "100m Apnée", FormMain.compet.organisation.orga100m.ordreChrono } };
-            return TrialsOrder;
+            return new Dictionary<string, int>() { { "Statique", FormMain.compet.organisation.orgaStatique.ordreChrono }, { "Dynamique", FormMain.compet.organisation.orgaDyn.ordreChrono }, { "Dynamique Bi", FormMain.compet.organisation.orgaDynBi.ordreChrono }, { "Dynamique sans palmes", FormMain.compet.organisation.orgaSansPalmes.ordreChrono }, { "16x25", FormMain.compet.organisation.orga16x25.ordreChrono }, { "16x50", FormMain.compet.organisation.orga16x50.ordreChrono }, { "100m Apnée", FormMain.compet.organisation.orga100m.ordreChrono } };
         }
     }
 

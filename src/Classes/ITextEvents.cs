@@ -86,7 +86,7 @@ namespace GalreVel.Classes
             BRADELORLogo.Alignment = Image.TEXTWRAP | Image.RIGHT_ALIGN | Image.MIDDLE_ALIGN;
             BRADELORLogo.ScaleToFitLineWhenOverflow = true;
             BRADELORLogo.SpacingBefore = 20;
-            PdfPTable table = new PdfPTable(2); ;
+            PdfPTable table = new PdfPTable(2);
             table.PaddingTop = 25;
             table.SpacingBefore = 25;
             PdfPCell BRADELORLogo_Cell = new PdfPCell(BRADELORLogo);

@@ -99,7 +99,6 @@ namespace GalreVel.Services
             bool inError = false;
             try
             {
-                int page = doc.PageNumber;
                 doc.Close();
             }
             catch

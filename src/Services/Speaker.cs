@@ -112,7 +112,7 @@ namespace GalreVel.Services
             // heat comes first.
             foreach (Serie s in FormMain.compet.series.Where(s => s.eprName == typeSerie).OrderBy(s => s.numSerie))
             {
-                List<KeyValuePair<float, Serie>> listSerie = new List<KeyValuePair<float, Serie>>();
+                List<KeyValuePair<float, Serie>> listSerie;
                 // Heats that share a call time go into the same list: the first gets key 5.2,
                 // every later one 5.3.
                 if (listSpeaker.ContainsKey(s.heureDepartSerie.AddMinutes(-3)))
