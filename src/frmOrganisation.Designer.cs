@@ -19,9 +19,9 @@ namespace GalreVel
             // compétition
             // 
             this.label17 = label("Compétition", 10, 13);
-            this.lblTitreCompetition = place(new TextBox(), 140, 10, 260);
-            this.lblTitreCompetition.TextChanged += new EventHandler(this.lblTitreCompetition_TextChanged);
-            this.lblTitreCompetition.Leave += new EventHandler(this.lblTitreCompetition_Leave);
+            this.titreCompetitionTxtBox = place(new TextBox(), 140, 10, 260);
+            this.titreCompetitionTxtBox.TextChanged += new EventHandler(this.titreCompetitionTxtBox_TextChanged);
+            this.titreCompetitionTxtBox.Leave += new EventHandler(this.titreCompetitionTxtBox_Leave);
             this.label13 = label("Date", 420, 13);
             this.dtCompet = place(new DateTimePicker { Format = DateTimePickerFormat.Short }, 535, 10, 150);
             this.dtCompet.ValueChanged += new EventHandler(this.dtCompet_ValueChanged);
@@ -58,10 +58,10 @@ namespace GalreVel
             // 
             this.groupBoxClassementEquipe = place(new GroupBox { Height = 70 }, 765, 100, 205, "Classement par équipe");
             this.lblEquipeFormeePar = label("Equipe formée par", 8, 22, groupBoxClassementEquipe);
-            this.esquipeForme = combo(105, 19, 92, this.esquipeForme_SelectedIndexChanged, "Homme Femme", "Mixte");
+            this.equipeForme = combo(105, 19, 92, this.equipeForme_SelectedIndexChanged, "Homme Femme", "Mixte");
             this.lblCritereSelectif = label("Critère sélectif", 8, 47, groupBoxClassementEquipe);
             this.critereSelect = combo(105, 44, 92, this.critereSelect_SelectedIndexChanged, "Oui", "Non");
-            this.groupBoxClassementEquipe.Controls.Add(this.esquipeForme);
+            this.groupBoxClassementEquipe.Controls.Add(this.equipeForme);
             this.groupBoxClassementEquipe.Controls.Add(this.critereSelect);
             // 
             // row labels and help pictures

@@ -230,11 +230,11 @@ namespace GalreVel
                 FormMain.compet.organisation.orga100m.numPerso = numPerso100m.Text;
             }
 
-            private void esquipeForme_SelectedIndexChanged(object sender, EventArgs e)
+            private void equipeForme_SelectedIndexChanged(object sender, EventArgs e)
             {
                 // Takes the displayed text rather than the index, so a typed value is stored as
                 // entered.
-                FormMain.compet.organisation.equipeForme = esquipeForme.Text;
+                FormMain.compet.organisation.equipeForme = equipeForme.Text;
             }
 
             private void critereSelect_SelectedIndexChanged(object sender, EventArgs e)
@@ -316,7 +316,7 @@ namespace GalreVel
                 // missing logo file leaves the other fields filled.
                 try
                 {
-                    lblTitreCompetition.Text = FormMain.compet.name;
+                    titreCompetitionTxtBox.Text = FormMain.compet.name;
                     dtCompet.Value = FormMain.compet.date == DateTime.MinValue ? DateTime.Today : FormMain.compet.date;
                     organizerNameTxtBox.Text = FormMain.compet.OrganizerName;
                     organizerMailTxtBox.Text = FormMain.compet.OrganizerMail;
@@ -461,7 +461,7 @@ namespace GalreVel
                     identicalPlaceCheckBox.Checked = FormMain.compet.organisation.samePlace;
                     identicalDateCheckBox.Checked = FormMain.compet.organisation.sameDate;
                     critereSelect.Text = FormMain.compet.organisation.critereSelectif;
-                    esquipeForme.Text = FormMain.compet.organisation.equipeForme;
+                    equipeForme.Text = FormMain.compet.organisation.equipeForme;
 
                     // Setting Checked fires each trial checkbox handler. Those handlers check
                     // place, date and time and can uncheck a trial whose fields are still empty at
@@ -524,7 +524,7 @@ namespace GalreVel
             }
         }
 
-        private void lblTitreCompetition_TextChanged(object sender, EventArgs e)
+        private void titreCompetitionTxtBox_TextChanged(object sender, EventArgs e)
         {
 
         }
@@ -539,7 +539,7 @@ namespace GalreVel
             UpdateOrganisationInformation();
         }
 
-        private void lblTitreCompetition_Leave(object sender, EventArgs e)
+        private void titreCompetitionTxtBox_Leave(object sender, EventArgs e)
         {
             UpdateOrganisationInformation();
         }
@@ -551,7 +551,7 @@ namespace GalreVel
         /// </summary>
         private void UpdateOrganisationInformation()
         {
-            FormMain.compet.name = lblTitreCompetition.Text;
+            FormMain.compet.name = titreCompetitionTxtBox.Text;
             FormMain.compet.OrganizerName = organizerNameTxtBox.Text;
 
             //Vérification de l'adresse mail

@@ -44,7 +44,7 @@ namespace GalreVel {
         public Label lblEquipeFormeePar;
         public Label lblCritereSelectif;
         public NumericUpDown ordreEprStat;
-        public ComboBox esquipeForme;
+        public ComboBox equipeForme;
         public ComboBox critereSelect;
         public NumericUpDown tempsEntreStat;
         public NumericUpDown appelStat;
@@ -86,7 +86,7 @@ namespace GalreVel {
         public PictureBox picEchauffement;
         public CheckBox identicalPlaceCheckBox;
         public CheckBox identicalDateCheckBox;
-        public TextBox lblTitreCompetition;
+        public TextBox titreCompetitionTxtBox;
         public PictureBox picTpsEchauffement;
         public Label label7;
         public NumericUpDown echauffement100m;

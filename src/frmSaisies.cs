@@ -575,7 +575,7 @@ namespace GalreVel
             currentRowIndex = -1;
         }
 
-        public static void checkCombineRecord(Competiteur comp, float conbineScore)
+        public static void checkCombineRecord(Competiteur comp, float combineScore)
         {
             // Only the first record whose event name contains "combin", ignoring case, is
             // compared. If there is no such record, nothing happens.
@@ -584,14 +584,14 @@ namespace GalreVel
             {
                 // The stored score is parsed with the current culture. Only a strictly higher
                 // score is offered as a new record, so a tie keeps the existing holder.
-                if (float.Parse(record.Score) < conbineScore)
+                if (float.Parse(record.Score) < combineScore)
                 {
                     if (MessageBox.Show("Un nouveau record à été détecté, souhaitez vous le prendre en compte ?", "Nouveau record", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         // The old record is removed before the new one is added, so only one
                         // combined record remains.
                         FormMain.records.Remove(record);
-                        Record newRecord = new Record(comp, FormMain.compet.organisation.orgaSansPalmes, "Combiné", conbineScore);
+                        Record newRecord = new Record(comp, FormMain.compet.organisation.orgaSansPalmes, "Combiné", combineScore);
                         FormMain.records.Add(newRecord);
                     }
                 }

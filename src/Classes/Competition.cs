@@ -1,5 +1,4 @@
 using GalreVel.Classes;
-using GalreVel.Classes;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -909,7 +908,7 @@ namespace GalreVel.Classes
         /// competitor's age. A competitor with no birth date set is replaced by the next one in the
         /// list.
         /// </summary>
-        public string getYougest()
+        public string getYoungest()
         {
             Competiteur yc = new Competiteur();
             foreach(Competiteur c in this.competiteurs)
@@ -927,7 +926,7 @@ namespace GalreVel.Classes
         }
 
         /// <summary>
-        /// Uses the same blank start as getYougest. Only an earlier birth date replaces the current
+        /// Uses the same blank start as getYoungest. Only an earlier birth date replaces the current
         /// pick.
         /// </summary>
         public string getOldest()

@@ -16,7 +16,7 @@ namespace GalreVel.Classes
         /// and exponent variants are a step smaller.
         /// </summary>
         public static Font _textFont, _titleFont, _blueTitleFont, _subTitleFont, _blueTextFont, _blueBoldTextFont, _boldTextFont, _italicTextFont, _redTextFont, _redBoldTextFont,
-            _chapterTitleFont, _subChapterTitleFont, _grayParagraphFont, _questionParagraphFont, _answerParagraphFont, _greenTextFont, _greenItalicTextFont, _yellowRedTextFont,
+            _chapterTitleFont, _subChapterTitleFont, _grayParagraphFont, _questionParagraphFont, _answerParagraphFont, _greenTextFont, _greenItalicTextFont, _yellowTextFont,
             _littleTextFont, _littleItalicTextFont, _bigTitleFont, _linkFont;
 
         public static Font _questionFont = null, _sousQuestionFont = null, _texteQuestionFont = null,
@@ -36,21 +36,21 @@ namespace GalreVel.Classes
         /// <summary>
         /// Indentation standard correspondant au premier niveau d'arborescence.
         /// </summary>
-        public const float _indendationNo = 0.0f;
+        public const float _indentationNo = 0.0f;
 
-        public const float _indendation = 16.0f;
+        public const float _indentation = 16.0f;
 
-        public const float _indendation2 = 32.0f;
+        public const float _indentation2 = 32.0f;
 
-        public const float _indendation3 = 48.0f;
+        public const float _indentation3 = 48.0f;
 
-        public const float _indendation4 = 64.0f;
+        public const float _indentation4 = 64.0f;
 
-        public const float _indendationRise = 8.0f;
+        public const float _indentationRise = 8.0f;
 
-        public const float _indendationUl = 16.0f;
+        public const float _indentationUl = 16.0f;
 
-        public const float _indendationSubUl = 48.0f;
+        public const float _indentationSubUl = 48.0f;
         #endregion
 
         public static void initialize()
@@ -93,8 +93,7 @@ namespace GalreVel.Classes
 
             _greenItalicTextFont = new Font(_baseFont, 12, Font.ITALIC, BaseColor.GREEN);
 
-            // Despite the name, this font is plain yellow with no red.
-            _yellowRedTextFont = new Font(_baseFont, 12, Font.NORMAL, BaseColor.YELLOW);
+            _yellowTextFont = new Font(_baseFont, 12, Font.NORMAL, BaseColor.YELLOW);
 
             _littleTextFont = new Font(_baseFont, 10, Font.NORMAL, BaseColor.BLACK);
 

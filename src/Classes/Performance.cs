@@ -277,7 +277,7 @@ namespace GalreVel.Classes
         /// <summary>
         /// A record built from a combined score, with no place and a zero time.
         /// </summary>
-        public Record(Competiteur comp, OrganisationMode orgaSansPalmes, string epreuve, float conbineScore)
+        public Record(Competiteur comp, OrganisationMode orgaSansPalmes, string epreuve, float combineScore)
         {
             this.Epreuve = epreuve;
             this.Nageur = comp.Nom + " " + comp.Prenom;
@@ -287,7 +287,7 @@ namespace GalreVel.Classes
             this.Lieu = "";
             this.Competition = FormMain.compet.name;
             this.Temps = new DateTime();
-            this.Score = conbineScore.ToString();
+            this.Score = combineScore.ToString();
         }
 
         /// <summary>

@@ -26,11 +26,11 @@ namespace GalreVel.Services
                     foreach (Categorie _cat in FormMain.compet.categories.Distinct().OrderBy(c => c.AgeMin))
                     {
                         _performances.Clear();
-                        foreach (Serie _serieleManche in FormMain.compet.series.Where(s => s.eprName == eprName))
+                        foreach (Serie _serie in FormMain.compet.series.Where(s => s.eprName == eprName))
                         {
                             // Each event/category block lists women first, then men; a group with no
                             // entries writes no rows.
-                            foreach (Performance _perf in _serieleManche.listPerformances.Where(pp => pp.comp.Sexe == "F" && pp.comp.getCategorie(-1, false) == _cat.Name))
+                            foreach (Performance _perf in _serie.listPerformances.Where(pp => pp.comp.Sexe == "F" && pp.comp.getCategorie(-1, false) == _cat.Name))
                             {
                                 _performances.Add(_perf);
                             }
@@ -43,9 +43,9 @@ namespace GalreVel.Services
                         }
 
                         _performances.Clear();
-                        foreach (Serie _serieleManche in FormMain.compet.series.Where(s => s.eprName == eprName))
+                        foreach (Serie _serie in FormMain.compet.series.Where(s => s.eprName == eprName))
                         {
-                            foreach (Performance p in _serieleManche.listPerformances.Where(pp => pp.comp.Sexe == "H" && pp.comp.getCategorie(-1, false) == _cat.Name))
+                            foreach (Performance p in _serie.listPerformances.Where(pp => pp.comp.Sexe == "H" && pp.comp.getCategorie(-1, false) == _cat.Name))
                             {
                                 _performances.Add(p);
                             }

@@ -34,7 +34,7 @@ namespace GalreVel.Services
             addLigne(table, "Hommes", compet.getNbHommes().ToString());
             addLigne(table, "Femmes", compet.getNbFemmes().ToString());
             addLigne(table, "Clubs", compet.getNbClubs().ToString());
-            addLigne(table, "Plus jeune", compet.getYougest());
+            addLigne(table, "Plus jeune", compet.getYoungest());
             addLigne(table, "Plus âgé", compet.getOldest());
             addLigne(table, "Anniversaires", string.Join(", ", compet.getBirthday()));
             addLigne(table, "Juges", string.Join("\n", compet.juges.Select(j => j.Nom + " " + j.Prenom + " (" + j.Qualite + ")")));

@@ -86,9 +86,9 @@ namespace GalreVel.Tests
             using (MessageBoxes boxes = new MessageBoxes())
             {
                 org.organizerMailTxtBox.Text = "orga@apnee-paris.fr";
-                org.lblTitreCompetition.Text = "Open Paris";
+                org.titreCompetitionTxtBox.Text = "Open Paris";
                 org.organizerNameTxtBox.Text = "Club Apnée Paris";
-                Leave(org.lblTitreCompetition);
+                Leave(org.titreCompetitionTxtBox);
                 Assert.Empty(boxes.Texts);
                 Assert.True(File.Exists(Path.Combine(folder, "guid.txt")));
 
@@ -133,7 +133,7 @@ namespace GalreVel.Tests
             }
 
             Assert.Equal(new[] { "Open Paris", "Club Apnée Paris", "orga@apnee-paris.fr", "Georges Vallerey", "13/12/2026", "09:30", "1,2,3,4,7,8,9,10", "8", "Georges Vallerey" },
-                new[] { org.lblTitreCompetition.Text, org.organizerNameTxtBox.Text, org.organizerMailTxtBox.Text, org.lieuStat.Text, org.dateDyn.Text, org.heureSerieStat.Text,
+                new[] { org.titreCompetitionTxtBox.Text, org.organizerNameTxtBox.Text, org.organizerMailTxtBox.Text, org.lieuStat.Text, org.dateDyn.Text, org.heureSerieStat.Text,
                     org.numPersoStat.Text, Field<ComboBox>("cmbNbLongueurx25").Text, org.lieu100m.Text });
             Assert.Equal(8, org.nbLignesStat.Value);
             Assert.True(org.identicalPlaceCheckBox.Checked && Field<CheckBox>("staticTrialCheckBox").Checked && Field<CheckBox>("dynamicTrialCheckBox").Checked);
