@@ -872,8 +872,8 @@ namespace GalreVel
                 }
                 if (penaliteAuto)
                 {
-                    frm.comboBox.SelectedText = "non respect perf annoncée";
-                    frm.comboBox.Text = "non respect perf annoncée";
+                    frm.comboBox.SelectedText = frmPenaliteSelection.PerfAnnonceeNonRespectee;
+                    frm.comboBox.Text = frmPenaliteSelection.PerfAnnonceeNonRespectee;
                     frm.penaliteAuto = true;
                     // In automatic mode the dialog is not shown. The choice is set and the confirm
                     // handler is called directly.
@@ -898,7 +898,7 @@ namespace GalreVel
                 foreach (string curKeyValue in FormMain.listDesignationObservation.Where(c => c.Key == value).FirstOrDefault().Value)
                 {
                     // "non respect perf annoncée" is offered only for the automatic penalty.
-                    if (curKeyValue != "non respect perf annoncée" || penaliteAuto)
+                    if (curKeyValue != frmPenaliteSelection.PerfAnnonceeNonRespectee || penaliteAuto)
                     {
                         frm.checkedListBox1.Items.Add(curKeyValue);
 
@@ -948,7 +948,7 @@ namespace GalreVel
                 }
                 if (penaliteAuto)
                 {
-                    frm.checkedListBox1.SetItemChecked(frm.checkedListBox1.Items.IndexOf("non respect perf annoncée"), true);
+                    frm.checkedListBox1.SetItemChecked(frm.checkedListBox1.Items.IndexOf(frmPenaliteSelection.PerfAnnonceeNonRespectee), true);
                     frm.penaliteAuto = true;
                     frm.button1_Click(new object(), new EventArgs());
                 }

@@ -18,7 +18,7 @@ namespace GalreVel
     public partial class frmSendResults : Form
     {
         /// <summary>
-        /// Label of the first missing organisation field, appended to the error message at 74;
+        /// Label of the first missing organisation field, appended to the error message of btnAccept_Click;
         /// reset on every check so an earlier failure is not shown again.
         /// </summary>
         private String prerequisResult = "";
@@ -77,8 +77,8 @@ namespace GalreVel
                 return;
             }
 
-            // Five steps of 10 give a maximum of 50. The five PerformStep calls (100, 106, 124,
-            // 189, 218) fill the bar exactly on success.
+            // Five steps of 10 give a maximum of 50. The five PerformStep calls below fill the bar
+            // exactly on success.
             var nbEtapes = 5;
 
             progressBar.Value = 0;
@@ -159,7 +159,7 @@ namespace GalreVel
                     {
                         sftp.BufferSize = 4 * 1024; // bypass Payload error large files
                         // The remote XML keeps its local results_<ticks>.xml name. The treatment
-                        // URL at 196 refers to it by that name.
+                        // URL below refers to it by that name.
                         sftp.UploadFile(fileStream, Path.GetFileName(fileToTransfer));
                     }
 
@@ -267,7 +267,7 @@ namespace GalreVel
                 //Begin Write
                 xw.WriteStartElement("competition");
                 xw.WriteElementString("name", FormMain.compet.name);
-                // Only this date has a fixed format. The dates at 303 and in the orga blocks use
+                // Only this date has a fixed format. The birth dates and the orga blocks' dates use
                 // culture-dependent ToString/ToShortDateString.
                 xw.WriteElementString("date", FormMain.compet.date.ToString("dd/MM/yyyy"));
                 // Booleans are written as "1"/"0" throughout, never as true/false.
@@ -339,7 +339,7 @@ namespace GalreVel
                         xw.WriteElementString("date_naissance", comp.DateNaissance.ToShortDateString());
                         xw.WriteElementString("licence", comp.Licence);
                         xw.WriteElementString("id", comp.Id.ToString());
-                        // Every swimmer must have a Club; unlike judges at 322, a null club fails
+                        // Every swimmer must have a Club; unlike judges below, a null club fails
                         // the export.
                         xw.WriteElementString("clubNbr", comp.Club.Numero);
                         xw.WriteElementString("clubId", comp.Club.Id.ToString());
